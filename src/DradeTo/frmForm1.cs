@@ -85,6 +85,43 @@ namespace DradeTo
             m_inventorApplication = _inventorApp;
         }
 
+        /// <summary>
+        /// meldet die Ereignishandler bei Inventor an und stellt die gespeicherten Spaltenbreiten wieder her
+        /// </summary>
+        private void frmForm1_Load(object sender, EventArgs e)
+        {
+            m_appEvents = m_inventorApplication.ApplicationEvents;
+            m_appEvents.OnActivateDocument += m_appEvents_OnActivateDocument;
+            m_appEvents.OnActivateView += m_appEvents_OnActivateView;
+            m_appEvents.OnOpenDocument += m_appEvents_OnOpenDocument;
+            m_appEvents.OnSaveDocument += m_appEvents_OnSaveDocument;
+            m_appEvents.OnQuit += m_appEvents_OnQuit;
+            m_appEvents.OnReady += m_appEvents_OnReady;
+
+            m_FileUIEvents = m_inventorApplication.FileUIEvents;
+            m_FileUIEvents.OnFileSaveAsDialog += m_FileUIEvents_OnFileSaveAsDialog;
+            m_FileUIEvents.OnOpenComponentEntityStart += m_FileUIEvents_OnOpenComponentEntityStart;
+            m_FileUIEvents.OnOpenComponentEntityFinish += m_FileUIEvents_OnOpenComponentEntityFinish;
+
+            m_modelingEvents = m_inventorApplication.ModelingEvents;
+            m_modelingEvents.OnDelete += m_modelingEvents_OnDelete;
+            m_modelingEvents.OnDeleteWithoutReorder += m_modelingEvents_OnDeleteWithoutReorder;
+            m_modelingEvents.OnParameterChanged += m_modelingEvents_OnParameterChanged;
+
+            m_modelStateEvents = m_inventorApplication.ModelStateEvents;
+            m_modelStateEvents.OnModelStateChange += m_modelStateEvents_OnModelStateChange;
+
+            m_userInputEvents = m_inventorApplication.CommandManager.UserInputEvents;
+            m_userInputEvents.OnActivateCommand += m_userInputEvents_OnActivateCommand;
+            m_userInputEvents.OnTerminateCommand += m_userInputEvents_OnTerminateCommand;
+            m_userInputEvents.OnTerminate += m_userInputEvents_OnTerminate;
+
+            parameterGrid.Columns[0].Width = Properties.Settings.Default.Spaltenbreite1;
+            parameterGrid.Columns[1].Width = Properties.Settings.Default.Spaltenbreite2;
+            parameterGrid.Columns[2].Width = Properties.Settings.Default.Spaltenbreite3;
+            parameterGrid.Columns[3].Width = Properties.Settings.Default.Spaltenbreite4;
+        }
+
         private void m_FileUIEvents_OnOpenComponentEntityFinish(NameValueMap Context)
         {
         }
@@ -104,6 +141,28 @@ namespace DradeTo
             if (BeforeOrAfter == EventTimingEnum.kAfter)
             {
                 this.Enabled = true;
+            }
+            HandlingCode = HandlingCodeEnum.kEventNotHandled;
+        }
+
+        //wechselt die Auswahlereignisse auf das aktivierte Dokument und baut die Liste neu auf
+        void m_appEvents_OnActivateDocument(_Document DocumentObject, EventTimingEnum BeforeOrAfter, NameValueMap Context, out HandlingCodeEnum HandlingCode)
+        {
+            if (BeforeOrAfter == EventTimingEnum.kBefore)
+            {
+                if (m_docEvents != null)
+                {
+                    m_docEvents.OnChangeSelectSet -= m_docEvents_OnChangeSelectSet;
+                    m_docEvents = null;
+                }
+            }
+            else if (BeforeOrAfter == EventTimingEnum.kAfter)
+            {
+                m_doc = (Inventor.Document)DocumentObject;
+                m_docEvents = m_doc.DocumentEvents;
+                m_docEvents.OnChangeSelectSet += m_docEvents_OnChangeSelectSet;
+
+                comboRefresh();
             }
             HandlingCode = HandlingCodeEnum.kEventNotHandled;
         }
@@ -1523,7 +1582,7 @@ namespace DradeTo
                     {
                         foreach (System.Data.DataRow zeile in zeilen)
                         {
-                            foreach (string favorit in ((string)zeile[1]).Split(';', StringSplitOptions.None))
+                            foreach (string favorit in ((string)zeile[1]).Split(new char[] { ';' }, StringSplitOptions.None))
                             {
                                 if (favorit.Trim().Length > 0)
                                 {

@@ -1,4 +1,3 @@
-using CommonLib;
 using Syncfusion.XlsIO;
 using System;
 using System.Collections.Generic;

@@ -689,7 +689,7 @@ namespace DradeTo {
                 return;
             if (File.Exists(vorgabeStandard.ParamDateiPfad)) {
                 ProcessStartInfo startInfo = new ProcessStartInfo(Environment.SystemDirectory + @"\notepad.exe");
-                startInfo.ArgumentList.Add(vorgabeStandard.ParamDateiPfad);
+                startInfo.Arguments = "\"" + vorgabeStandard.ParamDateiPfad + "\"";
                 Process.Start(startInfo);
                 MessageBox.Show(this, "Die aktuellen Angaben müssen für die Übernahme in die Konfigurationsdatei auf »übernehmen« geklickt werden!", "Änderungen gefunden!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
             } else {
