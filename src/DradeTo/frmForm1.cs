@@ -1208,7 +1208,7 @@ namespace DradeTo
                             foreach (string s in inventorParameter.ExpressionList)
                             {
                                 acell.Items.Add(s);
-                                maxWidth = Math.Max(maxWidth, TextRenderer.MeasureText(s, acell.Style.Font).Width);  
+                                maxWidth = Math.Max(maxWidth, TextRenderer.MeasureText(s, acell.Style.Font ?? parameterGrid.Font).Width);  
                             }
                             maxWidth += SystemInformation.VerticalScrollBarWidth;
 
@@ -1699,7 +1699,7 @@ namespace DradeTo
             int zaehler = 0;
 
             hilight = ((Inventor.Document)m_inventorApplication.ActiveDocument).CreateHighlightSet();
-            hilight.Color = dieFarbe(Properties.Settings.Default.FarbeGeänderte);
+            hilight.Color = dieFarbe(Properties.Settings.Default.FarbeUngenutzte);
 
             foreach (Inventor.ComponentOccurrence aCompOcc in this.exemplareEinfärbenListe)
             {
@@ -1810,7 +1810,7 @@ namespace DradeTo
             Inventor.ProgressBar progressbar = m_inventorApplication.CreateProgressBar(false, this.dateiListe.Count, "verwendete Bauteile werden eingefärbt", false, 0);
 
             hilight = ((Inventor.Document)m_inventorApplication.ActiveDocument).CreateHighlightSet();
-            hilight.Color = dieFarbe(Properties.Settings.Default.FarbeGeänderte);
+            hilight.Color = dieFarbe(Properties.Settings.Default.FarbeAlleMitDiesemParam);
 
             int zaehler = 0;
 

@@ -1,0 +1,130 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DradeTo;
+using DradeTo.Properties;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace DradeTo.Tests
+{
+    /// <summary>
+    /// the stand-in Inventor with the add-in started as the host example starts it, on copies of the sample files;
+    /// settings and data files live in a temporary folder
+    /// </summary>
+    internal sealed class Umgebung : IDisposable
+    {
+        static Umgebung()
+        {
+            string basis = Path.Combine(Path.GetTempPath(), "DradeTo.Tests." + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(basis, "config"));
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(basis, "data"));
+        }
+
+        public Inventor.Application App { get; }
+        public StandardAddInServer AddIn { get; } = new StandardAddInServer();
+        public FrmForm1 Panel { get; }
+        public string Ordner { get; } = Path.Combine(Path.GetTempPath(), "DradeTo.Tests." + Guid.NewGuid().ToString("N"));
+
+        public Umgebung(Action<Settings> einstellungen = null, params string[] dateien)
+        {
+            Settings.Default.Reset();
+            einstellungen?.Invoke(Settings.Default);
+            Directory.CreateDirectory(Ordner);
+            foreach (string datei in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Beispiel")))
+            {
+                File.Copy(datei, Pfad(Path.GetFileName(datei)));
+            }
+            App = new Inventor.Application();
+            App.MainFrame.Show();
+            AddIn.Activate(new Inventor.ApplicationAddInSite(App), true);
+            Panel = Feld<FrmForm1>(AddIn, "m_parameterliste");
+            foreach (string datei in dateien)
+            {
+                App.Documents.Open(Pfad(datei));
+            }
+        }
+
+        public string Pfad(string datei) => Path.Combine(Ordner, datei);
+
+        public DataGridView Grid => Panel.parameterGrid;
+
+        public T Steuerelement<T>(string name) => Feld<T>(Panel, name);
+
+        public static T Feld<T>(object objekt, string name)
+        {
+            for (Type typ = objekt.GetType(); ; typ = typ.BaseType)
+            {
+                FieldInfo feld = typ.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (feld != null)
+                {
+                    return (T)feld.GetValue(objekt);
+                }
+            }
+        }
+
+        public void Aufrufen(string methode, params object[] argumente) =>
+            typeof(FrmForm1).GetMethod(methode, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Panel, argumente);
+
+        public DataGridViewRow Zeile(string parameter) => Grid.Rows.Cast<DataGridViewRow>().Single(z => (string)z.Cells[0].Value == parameter);
+
+        public string[] Parameternamen => Grid.Rows.Cast<DataGridViewRow>().Select(z => (string)z.Cells[0].Value).ToArray();
+
+        /// <summary>selects occurrences by name in the active assembly, as the host's list does</summary>
+        public void Auswählen(params string[] exemplare)
+        {
+            var baugruppe = (Inventor.AssemblyDocument)App.ActiveDocument;
+            baugruppe.SelectSet.Clear();
+            foreach (Inventor.ComponentOccurrence occ in baugruppe.ComponentDefinition.Occurrences)
+            {
+                if (exemplare.Contains(occ.Name))
+                {
+                    baugruppe.SelectSet.Select(occ);
+                }
+            }
+        }
+
+        /// <summary>answers the next window of that type the code opens, modal or not, once it is shown</summary>
+        public static void Antworten<T>(Action<T> antwort, Func<T, bool> passt = null) where T : Form
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                T fenster = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (passt == null || passt(f)));
+                if (fenster != null)
+                {
+                    timer.Stop();
+                    timer.Dispose();
+                    antwort(fenster);
+                }
+            };
+            timer.Start();
+        }
+
+        /// <summary>answers the next message box with the given button and hands on its text</summary>
+        public static void Meldung(Action<string> text = null, DialogResult knopf = DialogResult.OK) =>
+            Antworten<Form>(f => { text?.Invoke(Feld<string>(f, "msgbox_text")); f.DialogResult = knopf; }, f => f.GetType().Name == "MessageBoxForm");
+
+        /// <summary>answers the next file dialog with that file name</summary>
+        public static void Datei(string pfad) => Antworten<Form>(f =>
+        {
+            object dialog = Feld<object>(f, "owner");
+            Feld<ComboBox>(dialog, "fileNameComboBox").Text = pfad;
+            Feld<Button>(dialog, "openSaveButton").PerformClick();
+        }, f => f.GetType().Name == "DialogForm");
+
+        public void Dispose()
+        {
+            AddIn.Deactivate();
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+            {
+                f.Dispose();
+            }
+            App.MainFrame.Dispose();
+            Directory.Delete(Ordner, true);
+        }
+    }
+}
