@@ -20,9 +20,18 @@ namespace DradeTo.Tests
         static Umgebung()
         {
             string basis = Path.Combine(Path.GetTempPath(), "DradeTo.Tests." + Guid.NewGuid().ToString("N"));
+            string desktop = Directory.CreateDirectory(Path.Combine(basis, "Desktop")).FullName;
+            Directory.CreateDirectory(Path.Combine(basis, "config"));
+            File.WriteAllText(Path.Combine(basis, "config", "user-dirs.dirs"), "XDG_DESKTOP_DIR=\"" + desktop + "\"\n");
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(basis, "config"));
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(basis, "data"));
+            Application.ThreadException += (s, e) => Fehler = Fehler ?? e.Exception;
         }
+
+        /// <summary>the first exception an event handler threw, reported when the test ends</summary>
+        private static Exception Fehler;
+
+        private static readonly System.Collections.Generic.List<Timer> Wartend = new System.Collections.Generic.List<Timer>();
 
         public Inventor.Application App { get; }
         public StandardAddInServer AddIn { get; } = new StandardAddInServer();
@@ -32,9 +41,11 @@ namespace DradeTo.Tests
         public Umgebung(Action<Settings> einstellungen = null, params string[] dateien)
         {
             Settings.Default.Reset();
-            einstellungen?.Invoke(Settings.Default);
             Directory.CreateDirectory(Ordner);
-            foreach (string datei in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Beispiel")))
+            Settings.Default.ParamDateiPfad = Pfad("Standard.xml");
+            einstellungen?.Invoke(Settings.Default);
+            foreach (string datei in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Beispiel"))
+                .Concat(Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Daten"))))
             {
                 File.Copy(datei, Pfad(Path.GetFileName(datei)));
             }
@@ -69,6 +80,8 @@ namespace DradeTo.Tests
         public void Aufrufen(string methode, params object[] argumente) =>
             typeof(FrmForm1).GetMethod(methode, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Panel, argumente);
 
+        public Inventor.Parameters Parameter(string datei) => ((Inventor.PartDocument)App.Documents.get_ItemByName(Pfad(datei))).ComponentDefinition.Parameters;
+
         public DataGridViewRow Zeile(string parameter) => Grid.Rows.Cast<DataGridViewRow>().Single(z => (string)z.Cells[0].Value == parameter);
 
         public string[] Parameternamen => Grid.Rows.Cast<DataGridViewRow>().Select(z => (string)z.Cells[0].Value).ToArray();
@@ -91,6 +104,7 @@ namespace DradeTo.Tests
         public static void Antworten<T>(Action<T> antwort, Func<T, bool> passt = null) where T : Form
         {
             var timer = new Timer { Interval = 50 };
+            Wartend.Add(timer);
             timer.Tick += (s, e) =>
             {
                 T fenster = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (passt == null || passt(f)));
@@ -102,6 +116,12 @@ namespace DradeTo.Tests
                 }
             };
             timer.Start();
+        }
+
+        /// <summary>brings the tab page to the front, as the user does before using its controls</summary>
+        public static void Seite(Form dialog, string seite)
+        {
+            Feld<TabControl>(dialog, "tabControl").SelectedTab = Feld<TabPage>(dialog, seite);
         }
 
         /// <summary>answers the next message box with the given button and hands on its text</summary>
@@ -118,6 +138,8 @@ namespace DradeTo.Tests
 
         public void Dispose()
         {
+            Wartend.ForEach(t => t.Dispose());
+            Wartend.Clear();
             AddIn.Deactivate();
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
@@ -125,6 +147,12 @@ namespace DradeTo.Tests
             }
             App.MainFrame.Dispose();
             Directory.Delete(Ordner, true);
+            Exception fehler = Fehler;
+            Fehler = null;
+            if (fehler != null)
+            {
+                throw new Exception("Fehler in einem Ereignishandler", fehler);
+            }
         }
     }
 }
