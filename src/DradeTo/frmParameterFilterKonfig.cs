@@ -105,6 +105,7 @@ namespace DradeTo
             this.Size = size;
             this.MinimumSize = new Size(640, 480);
             dgvParameter.DataSource = LoadParameterTable(filterComboBox, Properties.Settings.Default.Parameterfilter);
+            btnOk.Enabled = true; // unter .NET gibt RowsAdded beim Binden OK frei, Mono meldet gebundene Zeilen nicht
             if (fInventorApp.ActiveEditDocument == null)
                 return;
             Inventor.Parameters parameters = Lib.ParameterHandling.GetParametersObject(fDokument);
@@ -307,6 +308,7 @@ namespace DradeTo
 
         private void cbxParameterFilter_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (filterComboBox.SelectedItem == null) return; // Mono meldet auch das Entfernen des gewählten Eintrags, .NET nicht
             Properties.Settings.Default.Parameterfilter = filterComboBox.SelectedItem.ToString();
             Properties.Settings.Default.Save();
             DataTable tmpdataTable = ((DataSet)filterComboBox.Tag).Tables[filterComboBox.SelectedItem.ToString()];
@@ -399,6 +401,7 @@ namespace DradeTo
                         }
                     }
                     filterComboBox.Tag = dataSet;
+                    filterComboBox.Items.Clear();
                     LoadParameterTable(filterComboBox, Properties.Settings.Default.Parameterfilter);
                 }
             }

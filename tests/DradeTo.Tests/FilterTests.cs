@@ -1,0 +1,92 @@
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DradeTo.Lib;
+using Xunit;
+
+namespace DradeTo.Tests
+{
+    public class FilterTests
+    {
+        /// <summary>creates a filter in the filter dialog and adds parameters of the document to it</summary>
+        private static void FilterAnlegen(Form f, string name, params string[] parameter)
+        {
+            Umgebung.Feld<Button>(f, "btnSavePFaddNew").PerformClick();
+            Umgebung.Feld<TextBox>(f, "tbxAdNewPFName").Text = name;
+            Umgebung.Feld<Button>(f, "pbPFAdd01").PerformClick();
+            foreach (string p in parameter)
+            {
+                Umgebung.Feld<ListBox>(f, "lbxParameter").SelectedItem = p;
+                Umgebung.Feld<Button>(f, "btnSavePFAdd").PerformClick();
+            }
+        }
+
+        [Fact]
+        public void J12_FilterAnlegenSpeichernAnwendenUndEntfernen()
+        {
+            using (var u = new Umgebung(null, "Seitenteil.ipt"))
+            {
+                Umgebung.Antworten<frmParameterFilterKonfig>(f =>
+                {
+                    FilterAnlegen(f, "Profil", "Breite", "Hoehe");
+                    FilterAnlegen(f, "Lack", "Lackiert");
+                    Umgebung.Feld<ComboBox>(f, "filterComboBox").SelectedItem = "Profil";
+                    Umgebung.Feld<Button>(f, "btnOk").PerformClick();
+                });
+                u.Steuerelement<Button>("RdiAbhängig").PerformClick();
+
+                var gespeichert = new DataSet();
+                gespeichert.ReadXml(Configuration.ParamFilterDatei);
+                Assert.Equal(new[] { "Breite", "Hoehe" }, gespeichert.Tables["Profil"].Rows.Cast<DataRow>().Select(r => r[0]));
+                Assert.Equal("Profil", u.Steuerelement<ComboBox>("cbxFilter").SelectedItem);
+                u.Steuerelement<CheckBox>("checkBox2").Checked = true;
+                Assert.Equal(new[] { "Hoehe", "Breite" }, u.Parameternamen);
+
+                Umgebung.Antworten<frmParameterFilterKonfig>(f =>
+                {
+                    Umgebung.Feld<ComboBox>(f, "filterComboBox").SelectedItem = "Lack";
+                    Umgebung.Feld<Button>(f, "btnSavePFRemove").PerformClick();
+                    Umgebung.Feld<Button>(f, "btnOk").PerformClick();
+                });
+                u.Steuerelement<Button>("RdiAbhängig").PerformClick();
+
+                gespeichert = new DataSet();
+                gespeichert.ReadXml(Configuration.ParamFilterDatei);
+                Assert.Equal(new[] { "Profil" }, gespeichert.Tables.Cast<DataTable>().Select(t => t.TableName));
+            }
+        }
+
+        [Fact]
+        public void J13_FilterNachExcelExportierenUndWiederImportieren()
+        {
+            using (var u = new Umgebung(null, "Seitenteil.ipt"))
+            {
+                string mappe = u.Pfad("Filter.xlsx");
+                string[] filter = null;
+                string[] profil = null;
+                Umgebung.Antworten<frmParameterFilterKonfig>(f =>
+                {
+                    FilterAnlegen(f, "Profil", "Breite", "Hoehe");
+                    Umgebung.Datei(mappe);
+                    Umgebung.Feld<Button>(f, "btnSavePFExport").PerformClick();
+
+                    Umgebung.Feld<Button>(f, "btnSavePFRemove").PerformClick();
+                    Umgebung.Datei(mappe);
+                    Umgebung.Feld<Button>(f, "btnSavePFImport").PerformClick();
+
+                    var combo = Umgebung.Feld<ComboBox>(f, "filterComboBox");
+                    filter = combo.Items.Cast<string>().ToArray();
+                    combo.SelectedItem = "Profil";
+                    profil = ((DataTable)Umgebung.Feld<DataGridView>(f, "dgvParameter").DataSource).Rows.Cast<DataRow>().Select(r => (string)r[0]).ToArray();
+                    f.Close();
+                });
+                u.Steuerelement<Button>("RdiAbhängig").PerformClick();
+
+                Assert.True(File.Exists(mappe));
+                Assert.Equal(new[] { "Standard", "Profil" }, filter);
+                Assert.Equal(new[] { "Breite", "Hoehe" }, profil);
+            }
+        }
+    }
+}
