@@ -235,7 +235,7 @@ namespace DradeTo
 
         private void lnkHilfe_Click(object sender, EventArgs e)
         {
-            Process.Start(new ProcessStartInfo("https://wiki.example/parameterbrowser/Allgemein") { UseShellExecute = true });
+            Lib.Browser.Öffnen("https://wiki.example/parameterbrowser/Allgemein");
         }
 
         #endregion

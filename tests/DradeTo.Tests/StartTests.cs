@@ -1,5 +1,11 @@
+using System;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
+using DradeTo.Properties;
 using Xunit;
 
 namespace DradeTo.Tests
@@ -30,5 +36,73 @@ namespace DradeTo.Tests
                 Assert.True(u.Zeile("d5").ReadOnly);
             }
         }
+    
+        [Fact]
+        public void J14_ListeFolgtAuswahlAktivierungUndSpeichernNeuerDokumente()
+        {
+            using (var u = new Umgebung(null, "Rahmen.iam"))
+            {
+                Assert.Equal(new[] { "Gesamtlaenge" }, u.Parameternamen);
+                u.Auswählen("Querstrebe:1");
+                Assert.Equal("Laenge", u.Parameternamen[0]);
+
+                u.App.Documents.Open(u.Pfad("Seitenteil.ipt"));
+                Assert.Equal("Hoehe", u.Parameternamen[0]);
+                Assert.Same(Resources.BitmapResource8, u.Steuerelement<Button>("btnParameterstandard").Image);
+
+                var neu = (Inventor.PartDocument)u.App.Documents.Open(u.Pfad("Neu.ipt"));
+                Assert.Empty(u.Parameternamen);
+                neu.ComponentDefinition.Parameters.UserParameters.AddByExpression("Tiefe", "5 mm", "mm");
+                neu.Save();
+                Assert.Equal(new[] { "Tiefe" }, u.Parameternamen);
+            }
+        }
+
+        [Fact]
+        public void J15_HilfeFührtInventorBefehlAusUndLinksÖffnenSichÜberXdgOpen()
+        {
+            using (var u = new Umgebung(null, "Seitenteil.ipt"))
+            {
+                string protokoll = u.Pfad("xdg-open.log");
+                File.WriteAllText(u.Pfad("xdg-open"), "#!/bin/sh\necho \"$1\" >> \"" + protokoll + "\"\n");
+                Process.Start("chmod", "+x " + u.Pfad("xdg-open")).WaitForExit();
+                string pfad = Environment.GetEnvironmentVariable("PATH");
+                Environment.SetEnvironmentVariable("PATH", u.Ordner + ":" + pfad);
+                var ausgabe = new StringWriter();
+                TextWriter konsole = Console.Out;
+                Console.SetOut(ausgabe);
+                try
+                {
+                    Umgebung.Antworten<frmParameterBrowserKonfig>(f =>
+                    {
+                        Umgebung.Feld<Button>(f, "btnHilfe").PerformClick();
+                        Klicken(Umgebung.Feld<LinkLabel>(f, "lnkWebsite"));
+                        f.Close();
+                    });
+                    u.Steuerelement<Button>("btnSettings").PerformClick();
+                    Umgebung.Antworten<frmParameterFilterKonfig>(f =>
+                    {
+                        Klicken(Umgebung.Feld<LinkLabel>(f, "lnkHilfe"));
+                        f.Close();
+                    });
+                    u.Steuerelement<Button>("RdiAbhängig").PerformClick();
+                }
+                finally
+                {
+                    Console.SetOut(konsole);
+                    Environment.SetEnvironmentVariable("PATH", pfad);
+                }
+
+                Assert.Contains("{BC5FEFDC-F8C1-42B6-AC24-362048DCF15F}", ausgabe.ToString());
+                for (int i = 0; i < 50 && (!File.Exists(protokoll) || File.ReadAllLines(protokoll).Length < 2); i++)
+                {
+                    Thread.Sleep(100);
+                }
+                Assert.Equal(new[] { "https://www.parameter-browser.example/", "https://wiki.example/parameterbrowser/Allgemein" }, File.ReadAllLines(protokoll));
+            }
+        }
+
+        private static void Klicken(LinkLabel link) =>
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(link, new object[] { EventArgs.Empty });
     }
 }

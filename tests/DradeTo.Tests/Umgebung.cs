@@ -40,6 +40,7 @@ namespace DradeTo.Tests
 
         public Umgebung(Action<Settings> einstellungen = null, params string[] dateien)
         {
+            Fehler = null;
             Settings.Default.Reset();
             Directory.CreateDirectory(Ordner);
             Settings.Default.ParamDateiPfad = Pfad("Standard.xml");

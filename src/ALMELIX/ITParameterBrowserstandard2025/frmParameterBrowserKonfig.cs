@@ -304,7 +304,7 @@ namespace DradeTo {
         }
 
         private void lnkWebsite_Click(object sender, EventArgs e) {
-            Process.Start(new ProcessStartInfo("https://www.parameter-browser.example/") { UseShellExecute = true });
+            Browser.Öffnen("https://www.parameter-browser.example/");
         }
 
         private void EinstellungenLaden() {
@@ -846,7 +846,7 @@ namespace DradeTo {
         }
 
         private void lnkWebsite_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
-            Process.Start(new ProcessStartInfo("https://www.parameter-browser.example/") { UseShellExecute = true });
+            Browser.Öffnen("https://www.parameter-browser.example/");
         }
 
         private void pnlInhalt_Paint(object sender, PaintEventArgs e) {
