@@ -86,7 +86,7 @@ namespace DradeTo.Lib
 
 
             //determination of the text file version, defines how many lines a parameter belongs to
-            if (sListe.Count > 14)
+            if (sListe.Count >= 14)
                 for (int c = 5; c < sListe.Count; c++)
                     if (sListe[c] == StringResources.Lookup(36185))
                     {

@@ -70,19 +70,14 @@ namespace Inventor
 
         public virtual ParameterTypeEnum ParameterType => ParameterTypeEnum.kModelParameter;
 
-        /// <summary>setting the expression evaluates it; an invalid expression throws</summary>
+        /// <summary>setting the expression evaluates it; an invalid expression (text without quotes too) throws</summary>
         public string Expression
         {
             get => _expression;
             set
             {
-                string ausdruck = value;
-                if (Units == "Text" && !(ausdruck.Length > 1 && ausdruck.StartsWith("\"") && ausdruck.EndsWith("\"")))
-                {
-                    ausdruck = "\"" + ausdruck + "\"";
-                }
-                _value = new UnitsOfMeasure().GetValueFromExpression(ausdruck, Units);
-                _expression = Units == "Boolean" ? ausdruck.Trim().ToLowerInvariant() : ausdruck;
+                _value = new UnitsOfMeasure().GetValueFromExpression(value, Units);
+                _expression = Units == "Boolean" ? value.Trim().ToLowerInvariant() : value;
             }
         }
 

@@ -33,6 +33,9 @@ namespace DradeTo.Tests
 
         private static readonly System.Collections.Generic.List<Timer> Wartend = new System.Collections.Generic.List<Timer>();
 
+        /// <summary>cancels a modal window that no test answers, so the test fails instead of hanging</summary>
+        private readonly Timer Wächter = new Timer { Interval = 20000 };
+
         public Inventor.Application App { get; }
         public StandardAddInServer AddIn { get; } = new StandardAddInServer();
         public FrmForm1 Panel { get; }
@@ -41,6 +44,15 @@ namespace DradeTo.Tests
         public Umgebung(Action<Settings> einstellungen = null, params string[] dateien)
         {
             Fehler = null;
+            Wächter.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    Fehler = Fehler ?? new TimeoutException("unbeantwortetes Fenster: " + f.Text);
+                    f.DialogResult = DialogResult.Cancel;
+                }
+            };
+            Wächter.Start();
             Settings.Default.Reset();
             Directory.CreateDirectory(Ordner);
             Settings.Default.ParamDateiPfad = Pfad("Standard.xml");
@@ -139,6 +151,7 @@ namespace DradeTo.Tests
 
         public void Dispose()
         {
+            Wächter.Dispose();
             Wartend.ForEach(t => t.Dispose());
             Wartend.Clear();
             AddIn.Deactivate();
