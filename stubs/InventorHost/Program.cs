@@ -15,6 +15,12 @@ namespace InventorHost
         [STAThread]
         public static void Main(string[] args)
         {
+            System.Windows.Forms.Application.Run(Starten(args).App.MainFrame);
+        }
+
+        /// <summary>builds the window and loads the add-in; the files open once the window is shown</summary>
+        public static (Inventor.Application App, DradeTo.StandardAddInServer AddIn, ListView Exemplare) Starten(string[] dateien)
+        {
             var app = new Inventor.Application();
             var exemplare = new ListView { Dock = DockStyle.Fill, View = System.Windows.Forms.View.Details, FullRowSelect = true, HideSelection = false };
             exemplare.Columns.Add("Exemplar", 180);
@@ -48,9 +54,9 @@ namespace InventorHost
             var addIn = new DradeTo.StandardAddInServer();
             addIn.Activate(new ApplicationAddInSite(app), true);
 
-            app.MainFrame.Shown += (s, e) => args.ToList().ForEach(datei => app.Documents.Open(datei));
+            app.MainFrame.Shown += (s, e) => dateien.ToList().ForEach(datei => app.Documents.Open(datei));
             app.MainFrame.FormClosing += (s, e) => addIn.Deactivate();
-            System.Windows.Forms.Application.Run(app.MainFrame);
+            return (app, addIn, exemplare);
         }
 
         private static void ExemplareZeigen(ListView liste, AssemblyDocument baugruppe, ComponentOccurrences exemplare = null, string einzug = "")

@@ -109,6 +109,7 @@ namespace DradeTo.Tests
                 var hervorgehoben = baugruppe.HighlightSets.Last().Items.Cast<Inventor.ComponentOccurrence>().Select(o => o.Name).Distinct();
                 Assert.Equal(new[] { "Seitenteil:1", "Seitenteil:2" }, hervorgehoben);
                 Assert.Equal(Settings.Default.FarbeUngenutzte.B, baugruppe.HighlightSets.Last().Color.Blue);
+                Assert.Equal(Settings.Default.FarbeUngenutzte.B, u.Exemplare.Items[1].BackColor.B);
                 Assert.Contains("Seitenteil (Seitenteil.ipt): 10 mm", protokoll);
 
                 u.Grid.CurrentCell = u.Zeile("Breite").Cells[0];

@@ -15,8 +15,9 @@ namespace DradeTo.Tests
         [Fact]
         public void J1_AddInZeigtAngedocktePanelParameterliste()
         {
-            using (var u = new Umgebung())
+            using (var u = new Umgebung(s => s.Spaltenbreite1 = 150))
             {
+                Assert.Equal(150, u.Grid.Columns[0].Width);
                 var rahmen = u.App.MainFrame.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).OfType<GroupBox>().Single();
                 Assert.Equal("Parameterliste", rahmen.Text);
                 Assert.Same(u.Panel, rahmen.Controls[0]);

@@ -37,7 +37,8 @@ namespace DradeTo.Tests
         private readonly Timer Wächter = new Timer { Interval = 20000 };
 
         public Inventor.Application App { get; }
-        public StandardAddInServer AddIn { get; } = new StandardAddInServer();
+        public StandardAddInServer AddIn { get; }
+        public ListView Exemplare { get; }
         public FrmForm1 Panel { get; }
         public string Ordner { get; } = Path.Combine(Path.GetTempPath(), "DradeTo.Tests." + Guid.NewGuid().ToString("N"));
 
@@ -62,14 +63,10 @@ namespace DradeTo.Tests
             {
                 File.Copy(datei, Pfad(Path.GetFileName(datei)));
             }
-            App = new Inventor.Application();
-            App.MainFrame.Show();
-            AddIn.Activate(new Inventor.ApplicationAddInSite(App), true);
+            (App, AddIn, Exemplare) = InventorHost.Program.Starten(dateien.Select(Pfad).ToArray());
             Panel = Feld<FrmForm1>(AddIn, "m_parameterliste");
-            foreach (string datei in dateien)
-            {
-                App.Documents.Open(Pfad(datei));
-            }
+            App.MainFrame.Show();
+            Application.DoEvents();
         }
 
         public string Pfad(string datei) => Path.Combine(Ordner, datei);
@@ -99,17 +96,12 @@ namespace DradeTo.Tests
 
         public string[] Parameternamen => Grid.Rows.Cast<DataGridViewRow>().Select(z => (string)z.Cells[0].Value).ToArray();
 
-        /// <summary>selects occurrences by name in the active assembly, as the host's list does</summary>
+        /// <summary>selects occurrences by name in the host's list</summary>
         public void Auswählen(params string[] exemplare)
         {
-            var baugruppe = (Inventor.AssemblyDocument)App.ActiveDocument;
-            baugruppe.SelectSet.Clear();
-            foreach (Inventor.ComponentOccurrence occ in baugruppe.ComponentDefinition.Occurrences)
+            foreach (ListViewItem eintrag in Exemplare.Items)
             {
-                if (exemplare.Contains(occ.Name))
-                {
-                    baugruppe.SelectSet.Select(occ);
-                }
+                eintrag.Selected = exemplare.Contains(eintrag.Text);
             }
         }
 
@@ -154,7 +146,7 @@ namespace DradeTo.Tests
             Wächter.Dispose();
             Wartend.ForEach(t => t.Dispose());
             Wartend.Clear();
-            AddIn.Deactivate();
+            App.MainFrame.Close();
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
                 f.Dispose();
