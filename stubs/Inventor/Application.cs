@@ -274,8 +274,6 @@ namespace Inventor
             set => _Rahmen.Height = value;
         }
 
-        public string Title => _Rahmen.Text;
-
         /// <summary>shows the window with that handle inside the docked frame</summary>
         public void AddChild(int HWND)
         {

@@ -279,8 +279,6 @@ namespace Inventor
     {
         private readonly List<ReferencedOLEFileDescriptor> _liste = new List<ReferencedOLEFileDescriptor>();
 
-        public int Count => _liste.Count;
-
         public ReferencedOLEFileDescriptor Add(string FullFileName, OLEDocumentTypeEnum OLEDocumentType)
         {
             var ole = new ReferencedOLEFileDescriptor(this, FullFileName);

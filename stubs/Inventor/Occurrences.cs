@@ -48,8 +48,6 @@ namespace Inventor
             _Definition = definition;
         }
 
-        public int Count => _Liste.Count;
-
         internal ComponentOccurrence Hinzufügen(Document dokument, string name)
         {
             var occ = new ComponentOccurrence(_Definition, dokument);

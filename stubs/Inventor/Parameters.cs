@@ -28,7 +28,7 @@ namespace Inventor
 
         public string this[int Index] => _eintraege[Index - 1];
 
-        public bool AllowCustomValues { get; set; }
+        public bool AllowCustomValues { get; }
 
         public void SetExpressionList(ref string[] ExpressionList)
         {
