@@ -117,11 +117,11 @@ namespace Inventor
             string ordner = Path.GetDirectoryName(FullDocumentName);
             foreach (string zeile in File.ReadAllLines(FullDocumentName))
             {
-                string[] f = zeile.Split(';');
                 if (zeile.Trim().Length == 0 || zeile.StartsWith("#"))
                 {
                     continue;
                 }
+                string[] f = zeile.Split(';');
                 if (f[0] == "occurrence")
                 {
                     Document teil = _App.Documents.Laden(Path.GetFullPath(Path.Combine(ordner, f[1])));
