@@ -1163,7 +1163,7 @@ namespace DradeTo
                             }
                         }
 
-                        if (((string)cell.Tag) == "< nicht in allen Datein vorhanden >")
+                        if ((cell.Tag as string) == "< nicht in allen Datein vorhanden >")
                         {
                             //der Tooltip des Namens wird mit dem Dokumentnamen und dem Wert ergänzt
                             DataGridViewCell aNameCell = aDataRow.Cells[0];

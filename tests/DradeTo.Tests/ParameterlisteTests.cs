@@ -26,6 +26,11 @@ namespace DradeTo.Tests
                 Assert.Contains("Seitenteil.ipt = 30.000 mm", u.Zeile("Breite").Cells[0].ToolTipText);
                 Assert.Contains("Querstrebe.ipt = 40.000 mm", u.Zeile("Breite").Cells[0].ToolTipText);
                 Assert.Contains("Laenge", u.Parameternamen);
+
+                u.Parameter("Querstrebe.ipt")["Breite"].Expression = "30 mm";
+                u.Auswählen();
+                u.Auswählen("Seitenteil:1", "Querstrebe:1");
+                Assert.Equal("30 mm", u.Zeile("Breite").Cells[1].Value);
             }
         }
 
