@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -67,8 +66,16 @@ namespace DradeTo.Tests
                 {
                     Umgebung.Seite(f, "tabFavoriten");
                     Umgebung.Feld<CheckBox>(f, "chkParameterfavoriten").Checked = true;
-                    var favoriten = (DataTable)Umgebung.Feld<DataGridView>(f, "dgvParameterfavoriten").DataSource;
-                    favoriten.Rows.Add("Breite", "20 mm; 40 mm");
+                    var favoriten = Umgebung.Feld<DataGridView>(f, "dgvParameterfavoriten");
+                    int neu = favoriten.NewRowIndex;
+                    string[] werte = { "Breite", "20 mm; 40 mm" };
+                    for (int spalte = 0; spalte < werte.Length; spalte++)
+                    {
+                        favoriten.CurrentCell = favoriten.Rows[neu].Cells[spalte];
+                        favoriten.BeginEdit(false);
+                        favoriten.EditingControl.Text = werte[spalte];
+                    }
+                    favoriten.CurrentCell = favoriten.Rows[0].Cells[0];
                     Umgebung.Feld<Button>(f, "btnOk").PerformClick();
                 });
                 u.Steuerelement<Button>("btnSettings").PerformClick();

@@ -357,7 +357,11 @@ namespace DradeTo {
             this.chkParamAnhaengen.Checked = Settings.Default.ParamAnhängen;
             this.chkParameterfavoriten.Checked = Settings.Default.Parameterfavoriten;
             if (ParameterFavoritenImportieren(out DataTable dtParamFavs)) {
-                dgvParameterfavoriten.DataSource = dtParamFavs;
+                dgvParameterfavoriten.Tag = dtParamFavs; // ungebunden gefüllt: Mono wirft beim Hinzufügen von Zeilen in ein an eine DataTable gebundenes Grid
+                foreach (DataColumn spalte in dtParamFavs.Columns)
+                    dgvParameterfavoriten.Columns.Add(spalte.ColumnName, spalte.ColumnName);
+                foreach (DataRow zeile in dtParamFavs.Rows)
+                    dgvParameterfavoriten.Rows.Add(zeile.ItemArray);
                 dgvParameterfavoriten.Columns[0].FillWeight = 40f;
                 dgvParameterfavoriten.Columns[1].FillWeight = 60f;
             }
@@ -794,7 +798,11 @@ namespace DradeTo {
                     return;
             }
             if (favoritenGeaendert) {
-                DataTable dataTable1 = (DataTable)dgvParameterfavoriten.DataSource;
+                DataTable dataTable1 = (DataTable)dgvParameterfavoriten.Tag;
+                dataTable1.Rows.Clear();
+                foreach (DataGridViewRow zeile in dgvParameterfavoriten.Rows)
+                    if (!zeile.IsNewRow)
+                        dataTable1.Rows.Add(zeile.Cells[0].Value, zeile.Cells[1].Value);
                 for (int i = 0; i < dataTable1.Rows.Count; i++) {
                     for (int j = 0; j < dataTable1.Columns.Count; j++) {
                         object o = dataTable1.Rows[i][j];
