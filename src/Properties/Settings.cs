@@ -123,7 +123,7 @@ namespace DradeTo.Properties
         [UserScopedSetting, DefaultSettingValue("50")]
         public int Spaltenbreite4 { get { return (int)this["Spaltenbreite4"]; } set { this["Spaltenbreite4"] = value; } }
 
-        [UserScopedSetting, DefaultSettingValue("2025.1")]
-        public string Version { get { return (string)this["Version"]; } set { this["Version"] = value; } }
+        [ApplicationScopedSetting, DefaultSettingValue("2025.1")]
+        public string Version { get { return (string)this["Version"]; } }
     }
 }

@@ -54,6 +54,11 @@ namespace DradeTo.Tests
                 Assert.True(Settings.Default.ParamAnhängen);
                 Assert.True(Settings.Default.Parameterfavoriten);
                 Assert.Equal(u.Pfad("Standard.xml"), Settings.Default.ParamDateiPfad);
+
+                string kopf = null;
+                Umgebung.Antworten<frmParameterBrowserKonfig>(f => { kopf = Umgebung.Feld<Label>(f, "lblVersion").Text; f.Close(); });
+                u.Steuerelement<Button>("btnSettings").PerformClick();
+                Assert.Equal("ITParameterBrowser 2025.1", kopf);
             }
         }
 
