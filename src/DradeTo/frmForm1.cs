@@ -158,7 +158,7 @@ namespace DradeTo
             }
             else if (BeforeOrAfter == EventTimingEnum.kAfter)
             {
-                m_doc = (Inventor.Document)DocumentObject;
+                m_doc = m_inventorApplication.ActiveDocument;
                 m_docEvents = m_doc.DocumentEvents;
                 m_docEvents.OnChangeSelectSet += m_docEvents_OnChangeSelectSet;
 

@@ -41,9 +41,10 @@ namespace DradeTo.Tests
         [Fact]
         public void J14_ListeFolgtAuswahlAktivierungUndSpeichernNeuerDokumente()
         {
-            using (var u = new Umgebung(null, "Rahmen.iam"))
+            using (var u = new Umgebung(null, "Neu.ipt", "Rahmen.iam"))
             {
                 Assert.Equal(new[] { "Gesamtlaenge" }, u.Parameternamen);
+                u.App.Documents.get_ItemByName(u.Pfad("Neu.ipt")).Save();
                 u.Auswählen("Querstrebe:1");
                 Assert.Equal("Laenge", u.Parameternamen[0]);
 
@@ -51,7 +52,7 @@ namespace DradeTo.Tests
                 Assert.Equal("Hoehe", u.Parameternamen[0]);
                 Assert.Same(Resources.BitmapResource8, u.Steuerelement<Button>("btnParameterstandard").Image);
 
-                var neu = (Inventor.PartDocument)u.App.Documents.Open(u.Pfad("Neu.ipt"));
+                var neu = (Inventor.PartDocument)u.App.Documents.Open(u.Pfad("Neu2.ipt"));
                 Assert.Empty(u.Parameternamen);
                 neu.ComponentDefinition.Parameters.UserParameters.AddByExpression("Tiefe", "5 mm", "mm");
                 neu.Save();
