@@ -476,17 +476,12 @@ namespace DradeTo.Lib
                             if (!oParameter.IstStandard)
                             {
                                 Inventor.UnitsOfMeasure oUM = oPartDoc.UnitsOfMeasure;
-                                double dWert = double.NaN;
                                 object x = oParameter.Vorgabewert;
                                 if (x is double)
                                 {
                                     double dWeird = (double)x;
-                                    if (oParameter.Einheit == StringResources.Lookup(33371))
-                                        dWert = oUM.ConvertUnits(dWeird, Inventor.UnitsTypeEnum.kRadianAngleUnits, oParameter.Einheit);
-                                    else if (oParameter.Einheit == StringResources.Lookup(33392))
-                                        dWert = oUM.ConvertUnits(dWeird, Inventor.UnitsTypeEnum.kCentimeterLengthUnits, oParameter.Einheit);
-
-                                    oParam.Expression = dWert + StringResources.Lookup(33374) + oParameter.Einheit;
+                                    //der Vorgabewert steht in Datenbankeinheiten (cm, rad, ul), der Ausdruck in der Einheit des Parameters
+                                    oParam.Expression = oUM.GetPreciseStringFromValue(dWeird, oParameter.Einheit);
 
                                 }
                                 else if(x is bool)

@@ -1,7 +1,7 @@
 // Stand-in for Autodesk Inventor (not the real API): units of measure with real unit arithmetic.
 // Internal units are cm (length), rad (angle) and ul (unitless). An expression is a number in the
 // current culture with an optional unit (mm, cm, m, in, deg, rad, ul); a bare number takes the given
-// units. Text is written in quotes, booleans as true/false. Anything else is invalid.
+// units; NaN and infinity are not numbers. Text is written in quotes, booleans as true/false. Anything else is invalid.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -66,7 +66,8 @@ namespace Inventor
             }
             string unitName = ende < text.Length ? text.Substring(ende) : units;
             var unit = Unit(unitName);
-            if (unit.Kind != Unit(units).Kind || !double.TryParse(text.Substring(0, ende).Trim(), NumberStyles.Float, CultureInfo.CurrentCulture, out double zahl))
+            if (unit.Kind != Unit(units).Kind || !double.TryParse(text.Substring(0, ende).Trim(), NumberStyles.Float, CultureInfo.CurrentCulture, out double zahl)
+                || double.IsNaN(zahl) || double.IsInfinity(zahl))
             {
                 throw new ArgumentException("Ungültiger Ausdruck: " + Expression);
             }

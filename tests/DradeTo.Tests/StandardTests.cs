@@ -61,6 +61,9 @@ namespace DradeTo.Tests
                 var dokument = (Inventor.Document)u.App.ActiveDocument;
                 Assert.Equal(u.Pfad("Standard.xml"), dokument.ReferencedOLEFileDescriptors.Cast<Inventor.ReferencedOLEFileDescriptor>().Single().FullFileName);
                 Assert.DoesNotContain("Reserve", u.Parameternamen);
+
+                dokument.Save();
+                Assert.Contains("user;Anzahl;6 ul;ul;", File.ReadAllText(u.Pfad("Seitenteil.ipt")));
             }
         }
 
