@@ -120,6 +120,12 @@ namespace DradeTo
             parameterGrid.Columns[1].Width = Properties.Settings.Default.Spaltenbreite2;
             parameterGrid.Columns[2].Width = Properties.Settings.Default.Spaltenbreite3;
             parameterGrid.Columns[3].Width = Properties.Settings.Default.Spaltenbreite4;
+
+            //die gespeicherten Filter anbieten, wie nach dem Filterdialog
+            cbxFilter.Tag = frmParameterFilterKonfig.XmlImport();
+            foreach (System.Data.DataTable table in ((System.Data.DataSet)cbxFilter.Tag).Tables)
+                cbxFilter.Items.Add(table.TableName);
+            cbxFilter.SelectedIndex = cbxFilter.FindString(Properties.Settings.Default.Parameterfilter);
         }
 
         private void m_FileUIEvents_OnOpenComponentEntityFinish(NameValueMap Context)

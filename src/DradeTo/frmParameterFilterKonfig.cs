@@ -398,6 +398,7 @@ namespace DradeTo
                         catch (Exception ex)
                         {
                             Syncfusion.Windows.Forms.MessageBoxAdv.Show(ex.Message);
+                            return;
                         }
                     }
                     filterComboBox.Tag = dataSet;
@@ -498,6 +499,10 @@ namespace DradeTo
                 if (dataTable.Rows.Find(newName) == null)
                 {
                     dataTable.Rows.Add(new object[] { newName });
+                    // Mono zeigt die Zeile in einem leer gebundenen Grid erst, wenn dessen angefangene leere Zeile verworfen und neu gebunden ist
+                    ((CurrencyManager)BindingContext[dataTable]).CancelCurrentEdit();
+                    dgvParameter.DataSource = null;
+                    dgvParameter.DataSource = dataTable;
                 }
             }
         }

@@ -27,9 +27,11 @@ namespace DradeTo.Tests
         {
             using (var u = new Umgebung(null, "Seitenteil.ipt"))
             {
+                string[] angezeigt = null;
                 Umgebung.Antworten<frmParameterFilterKonfig>(f =>
                 {
                     FilterAnlegen(f, "Profil", "Breite", "Hoehe");
+                    angezeigt = Umgebung.Feld<DataGridView>(f, "dgvParameter").Rows.Cast<DataGridViewRow>().Where(z => !z.IsNewRow).Select(z => (string)z.Cells[0].Value).ToArray();
                     FilterAnlegen(f, "Lack", "Lackiert");
                     Umgebung.Feld<ComboBox>(f, "filterComboBox").SelectedItem = "Profil";
                     Umgebung.Feld<Button>(f, "btnOk").PerformClick();
@@ -39,9 +41,16 @@ namespace DradeTo.Tests
                 var gespeichert = new DataSet();
                 gespeichert.ReadXml(Configuration.ParamFilterDatei);
                 Assert.Equal(new[] { "Breite", "Hoehe" }, gespeichert.Tables["Profil"].Rows.Cast<DataRow>().Select(r => r[0]));
+                Assert.Equal(new[] { "Breite", "Hoehe" }, angezeigt);
                 Assert.Equal("Profil", u.Steuerelement<ComboBox>("cbxFilter").SelectedItem);
                 u.Steuerelement<CheckBox>("checkBox2").Checked = true;
                 Assert.Equal(new[] { "Hoehe", "Breite" }, u.Parameternamen);
+
+                var neustart = InventorHost.Program.Starten(new string[0]);
+                neustart.App.MainFrame.Show();
+                var filterNachNeustart = Umgebung.Feld<ComboBox>(Umgebung.Feld<FrmForm1>(neustart.AddIn, "m_parameterliste"), "cbxFilter");
+                Assert.Equal(new[] { "Profil", "Lack" }, filterNachNeustart.Items.Cast<string>());
+                Assert.Equal("Profil", filterNachNeustart.SelectedItem);
 
                 Umgebung.Antworten<frmParameterFilterKonfig>(f =>
                 {
@@ -73,6 +82,11 @@ namespace DradeTo.Tests
 
                     Umgebung.Feld<Button>(f, "btnSavePFRemove").PerformClick();
                     Umgebung.Datei(mappe);
+                    Umgebung.Feld<Button>(f, "btnSavePFImport").PerformClick();
+
+                    File.WriteAllText(u.Pfad("Kaputt.xlsx"), "keine Arbeitsmappe");
+                    Umgebung.Datei(u.Pfad("Kaputt.xlsx"));
+                    Umgebung.Meldung();
                     Umgebung.Feld<Button>(f, "btnSavePFImport").PerformClick();
 
                     var combo = Umgebung.Feld<ComboBox>(f, "filterComboBox");
