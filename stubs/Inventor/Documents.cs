@@ -71,7 +71,7 @@ namespace Inventor
 
         public HighlightSet CreateHighlightSet()
         {
-            var set = new HighlightSet();
+            var set = new HighlightSet { _View = _App.ActiveView };
             HighlightSets.Add(set);
             return set;
         }

@@ -128,7 +128,7 @@ namespace Inventor
 
         public bool IsSubstituteOccurrence => false;
 
-        /// <summary>an empty name returns to the default name: file name and a counter</summary>
+        /// <summary>an empty name returns to the default name: file name and a counter; the view shows the new name</summary>
         public string Name
         {
             get => _name;
@@ -141,10 +141,11 @@ namespace Inventor
                     n++;
                 }
                 _name = string.IsNullOrEmpty(value) ? basis + n : value;
+                Parent.Document._App.ActiveView.Update();
             }
         }
 
-        /// <summary>replaces the referenced file of this occurrence, or of all occurrences of the same file</summary>
+        /// <summary>replaces the referenced file of this occurrence, or of all occurrences of the same file, and updates the view</summary>
         public void Replace(string FileName, bool ReplaceAll)
         {
             Document neu = Parent.Document._App.Documents.Laden(System.IO.Path.GetFullPath(FileName));
@@ -153,6 +154,7 @@ namespace Inventor
             {
                 occ._Dokument = neu;
             }
+            Parent.Document._App.ActiveView.Update();
         }
     }
 
@@ -203,6 +205,7 @@ namespace Inventor
     public class HighlightSet
     {
         private readonly List<object> _Liste = new List<object>();
+        internal View _View;
 
         public Color Color { get; set; }
 
@@ -211,6 +214,11 @@ namespace Inventor
 
         public void AddItem(object Item) => _Liste.Add(Item);
 
-        public void Clear() => _Liste.Clear();
+        /// <summary>takes the highlighting off the screen at once</summary>
+        public void Clear()
+        {
+            _Liste.Clear();
+            _View.Update();
+        }
     }
 }

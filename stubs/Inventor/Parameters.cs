@@ -185,6 +185,7 @@ namespace Inventor
         private Parameter Anlegen(string name, object units, Action<Parameter> setzen)
         {
             Parameter parameter = _Parameters.Neu("user", name, UnitsOfMeasure.UnitName(units));
+            parameter.InUse = false; // nothing references a new parameter yet
             try
             {
                 setzen(parameter);

@@ -1,7 +1,8 @@
 // Host example (not Inventor): creates the stand-in Inventor application and its window, loads the
 // DradeTo add-in as Inventor does at start-up, then opens the files named on the command line; the
-// last one becomes the active document. The window lists the active assembly's occurrences (selecting
-// them there selects them in the document) and has a button that saves all open documents.
+// last one becomes the active document. The window lists the active assembly's occurrences as they are
+// after each view update (selecting them there selects them in the document) and has a button that
+// saves all open documents.
 using System;
 using System.Drawing;
 using System.Linq;
@@ -12,6 +13,9 @@ namespace InventorHost
 {
     public static class Program
     {
+        /// <summary>while the rows are rebuilt, their selection is not handed to the document</summary>
+        private static bool _aufbauen;
+
         [STAThread]
         public static void Main(string[] args)
         {
@@ -40,6 +44,10 @@ namespace InventorHost
             };
             exemplare.SelectedIndexChanged += (s, e) =>
             {
+                if (_aufbauen)
+                {
+                    return;
+                }
                 SelectSet auswahl = app.ActiveDocument.SelectSet;
                 var gewählt = exemplare.SelectedItems.Cast<ListViewItem>().Select(i => i.Tag).ToList();
                 if (!gewählt.SequenceEqual(auswahl.Cast<object>()))
@@ -48,7 +56,11 @@ namespace InventorHost
                     gewählt.ForEach(auswahl.Select);
                 }
             };
-            app.ActiveView.Updated += (s, e) => HervorhebungZeigen(exemplare, app.ActiveDocument);
+            app.ActiveView.Updated += (s, e) =>
+            {
+                ExemplareZeigen(exemplare, app.ActiveDocument as AssemblyDocument);
+                HervorhebungZeigen(exemplare, app.ActiveDocument);
+            };
             speichern.Click += (s, e) => app.Documents.Cast<Document>().ToList().ForEach(d => d.Save());
 
             var addIn = new DradeTo.StandardAddInServer();
@@ -63,16 +75,19 @@ namespace InventorHost
         {
             if (exemplare == null)
             {
+                _aufbauen = true;
                 liste.Items.Clear();
-                if (baugruppe == null)
+                if (baugruppe != null)
                 {
-                    return;
+                    ExemplareZeigen(liste, baugruppe, baugruppe.ComponentDefinition.Occurrences);
                 }
-                exemplare = baugruppe.ComponentDefinition.Occurrences;
+                _aufbauen = false;
+                return;
             }
             foreach (ComponentOccurrence occ in exemplare)
             {
-                liste.Items.Add(new ListViewItem(new[] { einzug + occ.Name, occ.ReferencedFileDescriptor.FullFileName }) { Tag = occ });
+                liste.Items.Add(new ListViewItem(new[] { einzug + occ.Name, occ.ReferencedFileDescriptor.FullFileName }) { Tag = occ })
+                    .Selected = baugruppe.SelectSet.Cast<object>().Contains(occ);
                 if (occ.Definition is AssemblyComponentDefinition unter)
                 {
                     ExemplareZeigen(liste, baugruppe, unter.Occurrences, einzug + "    ");

@@ -92,6 +92,7 @@ namespace DradeTo.Tests
                 var baugruppe = (Inventor.AssemblyDocument)u.App.ActiveDocument;
                 var occ = baugruppe.ComponentDefinition.Occurrences.Cast<Inventor.ComponentOccurrence>().Last();
                 Assert.Equal(u.Pfad("Querstrebe_V.ipt"), occ.ReferencedFileDescriptor.FullFileName);
+                Assert.Equal(new[] { occ.Name, u.Pfad("Querstrebe_V.ipt") }, u.Exemplare.Items[2].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
                 Assert.Equal("20 mm", occ.Definition.Parameters["Breite"].Expression);
                 var original = (Inventor.PartDocument)u.App.Documents.get_ItemByName(u.Pfad("Querstrebe.ipt"));
                 Assert.Equal("40 mm", original.ComponentDefinition.Parameters["Breite"].Expression);
@@ -110,7 +111,7 @@ namespace DradeTo.Tests
                 string protokoll = null;
                 Umgebung.Antworten<frmProtokoll>(f => protokoll = f.Controls[0].Text);
                 u.Steuerelement<ToolStripMenuItem>("menuItemUngenutzte").PerformClick();
-                Application.DoEvents();
+                Umgebung.Warten(() => protokoll != null);
                 var hervorgehoben = baugruppe.HighlightSets.Last().Items.Cast<Inventor.ComponentOccurrence>().Select(o => o.Name).Distinct();
                 Assert.Equal(new[] { "Seitenteil:1", "Seitenteil:2" }, hervorgehoben);
                 Assert.Equal(Settings.Default.FarbeUngenutzte.B, baugruppe.HighlightSets.Last().Color.Blue);
@@ -123,6 +124,7 @@ namespace DradeTo.Tests
 
                 u.Steuerelement<Button>("btnHervorhebungLöschen").PerformClick();
                 Assert.Empty(baugruppe.HighlightSets.Last().Items);
+                Assert.Equal(SystemColors.Window, u.Exemplare.Items[2].BackColor);
             }
         }
     }

@@ -57,6 +57,7 @@ namespace DradeTo.Tests
                 Assert.Equal(1.0, (double)parameter["Fehlt"].Value, 6);
                 Assert.IsType<Inventor.UserParameter>(parameter["Fehlt"]);
                 Assert.True(parameter["Fehlt"].IsKey);
+                Assert.Equal(Vorgabefarben.ParameterUngenutzt, u.Zeile("Fehlt").Cells[0].Style.ForeColor);
                 Assert.DoesNotContain("Reserve", parameter.Cast<Inventor.Parameter>().Select(p => p.Name));
                 var dokument = (Inventor.Document)u.App.ActiveDocument;
                 Assert.Equal(u.Pfad("Standard.xml"), dokument.ReferencedOLEFileDescriptors.Cast<Inventor.ReferencedOLEFileDescriptor>().Single().FullFileName);

@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using DradeTo.Properties;
 using Xunit;
@@ -96,10 +95,7 @@ namespace DradeTo.Tests
                 }
 
                 Assert.Contains("{BC5FEFDC-F8C1-42B6-AC24-362048DCF15F}", ausgabe.ToString());
-                for (int i = 0; i < 50 && (!File.Exists(protokoll) || File.ReadAllLines(protokoll).Length < 2); i++)
-                {
-                    Thread.Sleep(100);
-                }
+                Umgebung.Warten(() => File.Exists(protokoll) && File.ReadAllLines(protokoll).Length >= 2);
                 Assert.Equal(new[] { "https://www.parameter-browser.example/", "https://wiki.example/parameterbrowser/Allgemein" }, File.ReadAllLines(protokoll));
             }
         }

@@ -123,6 +123,17 @@ namespace DradeTo.Tests
             timer.Start();
         }
 
+        /// <summary>lets the window loop run until the condition holds, at most 10 s</summary>
+        public static void Warten(Func<bool> bedingung)
+        {
+            var uhr = System.Diagnostics.Stopwatch.StartNew();
+            while (!bedingung() && uhr.Elapsed.TotalSeconds < 10)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
         /// <summary>brings the tab page to the front, as the user does before using its controls</summary>
         public static void Seite(Form dialog, string seite)
         {
