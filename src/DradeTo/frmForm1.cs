@@ -2547,9 +2547,9 @@ namespace DradeTo
                             //Ja ersetzt alle Exemplare, Nein nur das ausgewählte, Abbrechen beendet die Aktion
                             DialogResult schilfSchlaufe = MessageBox.Show(this, "Es wurde ausgewählt, dass die geänderte Datei unter " +
                             "einem anderen Namen abgespeichert werden soll, somit würden " +
-                            "alle anderen Exemplare der Datei " + quellDokument.DisplayName, ", die in den Baugruppen " +
+                            "alle anderen Exemplare der Datei " + quellDokument.DisplayName + ", die in den Baugruppen " +
                             "verwendet werden, gelöscht und durch ein definiertes Exemplar ersetzt. \n" +
-                            "\n Eine Bearbeitung der anderen Exemplare wird unterbunden.", MessageBoxButtons.YesNoCancel,
+                            "\n Eine Bearbeitung der anderen Exemplare wird unterbunden.", this.Text, MessageBoxButtons.YesNoCancel,
                             MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
 
                             exemplareEinfärbenListe.Clear();

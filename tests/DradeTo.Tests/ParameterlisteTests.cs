@@ -100,6 +100,27 @@ namespace DradeTo.Tests
         }
 
         [Fact]
+        public void J5_MehrereExemplareDerDatei_FragtUndErsetztNurDasGewählte()
+        {
+            using (var u = new Umgebung(s => s.SpeichernUnterUndErsetzen = true, "Rahmen.iam"))
+            {
+                u.Auswählen("Seitenteil:2");
+                u.Zeile("Hoehe").Cells[1].Value = "500 mm";
+                Umgebung.Datei(u.Pfad("Seitenteil_V.ipt"));
+                string frage = null;
+                Umgebung.Meldung(t => frage = t, DialogResult.No);
+
+                u.Steuerelement<Button>("btnÄnderungenÜbernehmen").PerformClick();
+
+                Assert.Contains("Datei Seitenteil.ipt, die in den Baugruppen verwendet werden", frage);
+                var exemplare = ((Inventor.AssemblyDocument)u.App.ActiveDocument).ComponentDefinition.Occurrences.Cast<Inventor.ComponentOccurrence>().ToList();
+                Assert.Equal(new[] { "Seitenteil.ipt", "Seitenteil_V.ipt", "Querstrebe.ipt" }, exemplare.Select(o => Path.GetFileName(o.ReferencedFileDescriptor.FullFileName)));
+                Assert.Equal("500 mm", exemplare[1].Definition.Parameters["Hoehe"].Expression);
+                Assert.Equal("400 mm", exemplare[0].Definition.Parameters["Hoehe"].Expression);
+            }
+        }
+
+        [Fact]
         public void J6_HervorhebenNachParameter_FärbtExemplareUndProtokolliert()
         {
             using (var u = new Umgebung(s => { s.Einzelauswahl = false; s.UngenutzteEinfärben = true; }, "Rahmen.iam"))
