@@ -30,6 +30,7 @@ namespace DradeTo
         public void Deactivate()
         {
             m_parameterliste.Close();
+            m_dockableWindow.Delete();
 
             m_parameterliste = null;
             m_dockableWindow = null;

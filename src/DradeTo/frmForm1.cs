@@ -125,7 +125,7 @@ namespace DradeTo
             cbxFilter.Tag = frmParameterFilterKonfig.XmlImport();
             foreach (System.Data.DataTable table in ((System.Data.DataSet)cbxFilter.Tag).Tables)
                 cbxFilter.Items.Add(table.TableName);
-            cbxFilter.SelectedIndex = cbxFilter.FindString(Properties.Settings.Default.Parameterfilter);
+            cbxFilter.SelectedIndex = cbxFilter.FindStringExact(Properties.Settings.Default.Parameterfilter);
         }
 
         private void m_FileUIEvents_OnOpenComponentEntityFinish(NameValueMap Context)
@@ -215,7 +215,7 @@ namespace DradeTo
         {
             FileName = "";
             speichernUnterDialog = true;
-            HandlingCode = HandlingCodeEnum.kEventHandled;
+            HandlingCode = HandlingCodeEnum.kEventNotHandled;
         }
 
         void m_modelingEvents_OnDeleteWithoutReorder(_Document DocumentObject, PartFeature FeatureObject, EventTimingEnum BeforeOrAfter, NameValueMap Context, out HandlingCodeEnum HandlingCode)
@@ -1449,7 +1449,7 @@ namespace DradeTo
 
             if ((m_inventorApplication.SoftwareVersion.Major > 24) && (cell.Tag is Inventor.Parameter))
             {
-                Inventor.Parameter parameter = (Inventor.Parameter)parameterGrid.SelectedCells[0].Tag;
+                Inventor.Parameter parameter = (Inventor.Parameter)cell.Tag;
 
                 if ((parameter.Units == StringResources.Lookup(40426)) && eigenschaftIstWahr(parameter.ExpressionList, StringResources.Lookup(40343)))
                 {
@@ -1569,7 +1569,7 @@ namespace DradeTo
 
                             if (parameter.Vorgabewert is bool wahrheitswert)
                             {
-                                menuItemStandardwert.Text = wahrheitswert.ToString();
+                                menuItemStandardwert.Text = StringResources.Lookup(39313) + wahrheitswert.ToString();
                             }
                             break;
                         }
@@ -1704,6 +1704,7 @@ namespace DradeTo
 
             int zaehler = 0;
 
+            hilight?.Clear();
             hilight = ((Inventor.Document)m_inventorApplication.ActiveDocument).CreateHighlightSet();
             hilight.Color = dieFarbe(Properties.Settings.Default.FarbeUngenutzte);
 
@@ -1749,9 +1750,9 @@ namespace DradeTo
         /// <returns></returns>
         private string ausEindeutigendenBenennung(string pEindeutigerName)
         {
-            int index = pEindeutigerName.IndexOf(":");
+            int index = pEindeutigerName.LastIndexOf(":");
             
-            if (index == -1)
+            if (index <= 1)
             {
                 return pEindeutigerName;
             }
@@ -1815,6 +1816,7 @@ namespace DradeTo
 
             Inventor.ProgressBar progressbar = m_inventorApplication.CreateProgressBar(false, this.dateiListe.Count, "verwendete Bauteile werden eingefärbt", false, 0);
 
+            hilight?.Clear();
             hilight = ((Inventor.Document)m_inventorApplication.ActiveDocument).CreateHighlightSet();
             hilight.Color = dieFarbe(Properties.Settings.Default.FarbeAlleMitDiesemParam);
 
@@ -1915,6 +1917,7 @@ namespace DradeTo
             Inventor.ProgressBar progressbar;
             progressbar = m_inventorApplication.CreateProgressBar(false, this.dateiListe.Count, "verwendete Bauteile, die sich unterscheiden, werden eingefärbt", false, 0);
 
+            hilight?.Clear();
             hilight = ((Inventor.Document)m_inventorApplication.ActiveDocument).CreateHighlightSet();
             hilight.Color = dieFarbe(Properties.Settings.Default.FarbeVerschiedene);
 
@@ -2073,6 +2076,7 @@ namespace DradeTo
                 {
                     progressbar = m_inventorApplication.CreateProgressBar(false, dateiListe.Count, StringResources.Lookup(37977), false, 0);
 
+                    hilight?.Clear();
                     hilight = ((Inventor.Document)m_inventorApplication.ActiveDocument).CreateHighlightSet();
                     hilight.Color = dieFarbe(Properties.Settings.Default.FarbeGeänderte);
 
@@ -2132,7 +2136,7 @@ namespace DradeTo
                                         exemplare.Add(assyDef.ActiveOccurrence);
                                     }
                                 }
-                                else if (exemplare.Count == 1)
+                                if (exemplare.Count > 0)
                                 {
                                     varianteSpeichern = true;
                                     zielDokument = dokumentVarianteSichern(assyDoc, exemplare);
@@ -2198,6 +2202,7 @@ namespace DradeTo
 
                             if ((m_inventorApplication.ActiveDocument is AssemblyDocument) && Properties.Settings.Default.GeänderteEinfärben)
                             {
+                                hilight?.Clear();
                                 hilight = ((Inventor.Document)m_inventorApplication.ActiveDocument).CreateHighlightSet();
                                 hilight.Color = dieFarbe(Properties.Settings.Default.FarbeGeänderte);
 
@@ -2208,8 +2213,9 @@ namespace DradeTo
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
 
@@ -2618,7 +2624,7 @@ namespace DradeTo
                 return abgespeicherteVariante;
             }
 
-            abgespeicherteVariante = quellDokument;
+            abgespeicherteVariante = null;
 
             return abgespeicherteVariante;
         }
@@ -2912,8 +2918,7 @@ namespace DradeTo
                 {
                     comboFüllen();
                 }
-
-                if (Properties.Settings.Default.ParameterStandardVerwenden)
+                else if (Properties.Settings.Default.ParameterStandardVerwenden)
                 {
                     this.btnParameterstandard.Image = Properties.Resources.BitmapResource10;
                 }
@@ -2983,7 +2988,7 @@ namespace DradeTo
                             cbxFilter.Items.Add(table.TableName);
                         }
 
-                        cbxFilter.SelectedIndex = cbxFilter.FindString(Properties.Settings.Default.Parameterfilter);
+                        cbxFilter.SelectedIndex = cbxFilter.FindStringExact(Properties.Settings.Default.Parameterfilter);
                     }
                 }
             }

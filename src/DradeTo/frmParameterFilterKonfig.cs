@@ -142,7 +142,7 @@ namespace DradeTo
 
             if (m.Msg == WM_NCHITTEST)
             {
-                Point vLocation = new Point((int)m.LParam & 0xFFFF, (int)m.LParam >> 16 & 0xFFFF);
+                Point vLocation = new Point((short)((long)m.LParam & 0xFFFF), (short)((long)m.LParam >> 16 & 0xFFFF));
                 vLocation = this.PointToClient(vLocation);
 
                 if (vLocation.X <= 5)
@@ -345,6 +345,7 @@ namespace DradeTo
                                 {
                                     DataTable dataTableToExport = dataSet.Tables[i];
                                     IWorksheet worksheet = workbook.Worksheets[i];
+                                    worksheet.Name = dataTableToExport.TableName;
                                     worksheet.ImportDataTable(dataTableToExport, true, 1, 1);
                                     worksheet.UsedRange.AutofitColumns();
                                 }
@@ -385,7 +386,7 @@ namespace DradeTo
                     {
                         try
                         {
-                            FileStream fileStreamPath = new FileStream(openFileDialog.FileName, FileMode.Open, FileAccess.Read);
+                            using FileStream fileStreamPath = new FileStream(openFileDialog.FileName, FileMode.Open, FileAccess.Read);
                             IWorkbook workbook = excelEngine.Excel.Workbooks.Open(fileStreamPath);
                             foreach (IWorksheet worksheet in workbook.Worksheets)
                             {
@@ -436,18 +437,18 @@ namespace DradeTo
             {
                 dataSet = new DataSet();
                 dataSet.ReadXml((string)Lib.Configuration.ParamFilterDatei);
-                if (dataSet.Tables.Count == 0)
-                {
-                    dataSet = new DataSet(Properties.Strings.MasterFilterName);
-                    DataTable dataTable = new DataTable(Properties.Strings.TemplateFilterName);
-                    dataTable.Columns.Add(Properties.Strings.TColname, typeof(string));
-                    dataTable.PrimaryKey = new DataColumn[] { dataTable.Columns[0] };
-                    dataSet.Tables.Add(dataTable);
-                }
             }
             catch
             {
                 MessageBox.Show(Properties.Strings.XMLImportTitle + Lib.Configuration.ParamFilterDatei + Properties.Strings.XMLDatenErrTitel, Properties.Strings.MasterFilterName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            if (dataSet.Tables.Count == 0)
+            {
+                dataSet = new DataSet(Properties.Strings.MasterFilterName);
+                DataTable dataTable = new DataTable(Properties.Strings.TemplateFilterName);
+                dataTable.Columns.Add(Properties.Strings.TColname, typeof(string));
+                dataTable.PrimaryKey = new DataColumn[] { dataTable.Columns[0] };
+                dataSet.Tables.Add(dataTable);
             }
             return dataSet;
         }
@@ -476,7 +477,7 @@ namespace DradeTo
                 }
                 if (!string.IsNullOrEmpty(LastSelectedFilter) && dataSet.Tables.Contains(LastSelectedFilter))
                 {
-                    cbxParameterFilter.SelectedIndex = cbxParameterFilter.FindString(LastSelectedFilter);
+                    cbxParameterFilter.SelectedIndex = cbxParameterFilter.FindStringExact(LastSelectedFilter);
                 }
                 else if (cbxParameterFilter.Items.Count > 0)
                 {

@@ -142,6 +142,7 @@ public partial class frmParameterstandardVergleich : Syncfusion.WinForms.Control
             DatenListe[8] = String.Join(StringResources.Lookup(35980), item.MultiValueList); // MultiValueList
 
             int i = dgvAbweichungenUebersicht.Rows.Add(DatenListe);
+            dgvAbweichungenUebersicht.Rows[i].Tag = item;
             dgvAbweichungenUebersicht.Rows[i].DefaultCellStyle = new System.Windows.Forms.DataGridViewCellStyle();
             if (item.IstNeu)
             {
@@ -174,7 +175,7 @@ public partial class frmParameterstandardVergleich : Syncfusion.WinForms.Control
         {
             for (int i = 0; i < dgvAbweichungenUebersicht.Rows.Count; i++)
             {
-                VorgabeParameter item = Korrigieren[i];
+                VorgabeParameter item = (VorgabeParameter)dgvAbweichungenUebersicht.Rows[i].Tag;
                 DataGridViewCellCollection cells = dgvAbweichungenUebersicht.Rows[i].Cells;
                 // Parameternamen nicht mehr veränderbar
 

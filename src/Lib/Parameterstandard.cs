@@ -224,6 +224,10 @@ namespace DradeTo.Lib
                 {
                     sListe += bWert.ToString() + StringResources.Lookup(33777);
                 }
+                else
+                {
+                    sListe += oWert + StringResources.Lookup(33777);
+                }
                 sListe += oParameter.Schlüssel.ToString() + StringResources.Lookup(33777);
                 sListe += oParameter.Export.ToString() + StringResources.Lookup(33777);
                 sListe += oParameter.Kommentar + StringResources.Lookup(33777);
@@ -280,7 +284,7 @@ namespace DradeTo.Lib
 
             foreach (VorgabeParameter oParameter in this)
             {
-                Inventor.Parameter oParam;
+                Inventor.Parameter oParam = null;
                 try
                 {
                     oParam = oEigenesParamList[oParameter.Name];
@@ -352,8 +356,9 @@ namespace DradeTo.Lib
                 }
                 catch
                 {
-                    //neuer Parameter
-                    oParameter.IstNeu = true;
+                    //neuer Parameter, wenn das Dokument ihn nicht hat
+                    oParameter.IstNeu = oParam == null;
+                    oParameter.IstStandard = false;
                     _FOK = false;
                 }
             }
@@ -459,8 +464,9 @@ namespace DradeTo.Lib
                                 bÄnderung = true;
                             }
                         }
-                        catch
+                        catch (Exception ex)
                         {
+                            MessageBox.Show("Der Parameter " + oParameter.Name + " konnte nicht angelegt werden:\n" + ex.Message, StringResources.Lookup(35694), MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
                     else
@@ -511,8 +517,9 @@ namespace DradeTo.Lib
                                 bÄnderung = true;
                             }
                         }
-                        catch
+                        catch (Exception ex)
                         {
+                            MessageBox.Show("Der Parameter " + oParameter.Name + " konnte nicht angeglichen werden:\n" + ex.Message, StringResources.Lookup(35694), MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
                 }

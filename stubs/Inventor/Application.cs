@@ -241,17 +241,23 @@ namespace Inventor
     public class DockableWindows
     {
         private readonly Panel _Andockbereich;
+        internal readonly HashSet<string> _Namen = new HashSet<string>();
 
         internal DockableWindows(Panel andockbereich)
         {
             _Andockbereich = andockbereich;
         }
 
+        /// <summary>throws when a window of that internal name is registered and not deleted yet</summary>
         public DockableWindow Add(string ClientId, string InternalName, string Title)
         {
+            if (!_Namen.Add(InternalName))
+            {
+                throw new ArgumentException("Andockbares Fenster bereits vorhanden: " + InternalName);
+            }
             var rahmen = new GroupBox { Text = Title, Dock = DockStyle.Fill };
             _Andockbereich.Controls.Add(rahmen);
-            return new DockableWindow(rahmen);
+            return new DockableWindow(this, InternalName, rahmen);
         }
     }
 
@@ -259,10 +265,14 @@ namespace Inventor
 
     public class DockableWindow
     {
+        private readonly DockableWindows _Fenster;
+        private readonly string _Name;
         private readonly GroupBox _Rahmen;
 
-        internal DockableWindow(GroupBox rahmen)
+        internal DockableWindow(DockableWindows fenster, string name, GroupBox rahmen)
         {
+            _Fenster = fenster;
+            _Name = name;
             _Rahmen = rahmen;
         }
 
@@ -281,6 +291,13 @@ namespace Inventor
             fenster.TopLevel = false;
             fenster.Dock = DockStyle.Fill;
             _Rahmen.Controls.Add(fenster);
+        }
+
+        /// <summary>removes the frame and frees its internal name</summary>
+        public void Delete()
+        {
+            _Rahmen.Parent?.Controls.Remove(_Rahmen);
+            _Fenster._Namen.Remove(_Name);
         }
     }
 }

@@ -1,6 +1,5 @@
 // Stand-in for Syncfusion XlsIO (not the real library): workbooks read and written by ClosedXML.
-// A worksheet takes a table's name on ImportDataTable; ExportDataTable reads a sheet into a table
-// named after the sheet, the first row giving the column names.
+// ExportDataTable reads a sheet into a table named after the sheet, the first row giving the column names.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -84,11 +83,16 @@ namespace Syncfusion.XlsIO
             _Blatt = blatt;
         }
 
+        public string Name
+        {
+            get => _Blatt.Name;
+            set => _Blatt.Name = value;
+        }
+
         public IRange UsedRange => new IRange(_Blatt.RangeUsed(), _Blatt);
 
         public int ImportDataTable(DataTable dataTable, bool isFieldNameShown, int firstRow, int firstColumn)
         {
-            _Blatt.Name = dataTable.TableName;
             int zeile = firstRow;
             if (isFieldNameShown)
             {

@@ -63,6 +63,17 @@ namespace DradeTo.Tests
                 gespeichert = new DataSet();
                 gespeichert.ReadXml(Configuration.ParamFilterDatei);
                 Assert.Equal(new[] { "Profil" }, gespeichert.Tables.Cast<DataTable>().Select(t => t.TableName));
+
+                File.WriteAllText(Configuration.ParamFilterDatei, "<Filter><kaputt>");
+                string[] nachFehler = null;
+                Umgebung.Meldung();
+                Umgebung.Antworten<frmParameterFilterKonfig>(f =>
+                {
+                    nachFehler = Umgebung.Feld<ComboBox>(f, "filterComboBox").Items.Cast<string>().ToArray();
+                    Umgebung.Feld<Button>(f, "btnOk").PerformClick();
+                });
+                u.Steuerelement<Button>("RdiAbhängig").PerformClick();
+                Assert.Equal(new[] { "Standard" }, nachFehler);
             }
         }
 

@@ -85,6 +85,11 @@ namespace DradeTo.Tests
             {
                 u.Auswählen("Querstrebe:1");
                 u.Zeile("Breite").Cells[1].Value = "20 mm";
+                Umgebung.Datei(null);
+                u.Steuerelement<Button>("btnÄnderungenÜbernehmen").PerformClick();
+                Assert.Equal("40 mm", u.Parameter("Querstrebe.ipt")["Breite"].Expression);
+
+                u.Zeile("Breite").Cells[1].Value = "20 mm";
                 Umgebung.Datei(u.Pfad("Querstrebe_V.ipt"));
 
                 u.Steuerelement<Button>("btnÄnderungenÜbernehmen").PerformClick();
@@ -117,6 +122,20 @@ namespace DradeTo.Tests
                 Assert.Equal(new[] { "Seitenteil.ipt", "Seitenteil_V.ipt", "Querstrebe.ipt" }, exemplare.Select(o => Path.GetFileName(o.ReferencedFileDescriptor.FullFileName)));
                 Assert.Equal("500 mm", exemplare[1].Definition.Parameters["Hoehe"].Expression);
                 Assert.Equal("400 mm", exemplare[0].Definition.Parameters["Hoehe"].Expression);
+            }
+            using (var u = new Umgebung(s => s.SpeichernUnterUndErsetzen = true, "Rahmen.iam"))
+            {
+                u.Auswählen("Seitenteil:1", "Seitenteil:2");
+                u.Zeile("Hoehe").Cells[1].Value = "500 mm";
+                Umgebung.Datei(u.Pfad("Seitenteil_V.ipt"));
+                Umgebung.Meldung(null, DialogResult.No);
+
+                u.Steuerelement<Button>("btnÄnderungenÜbernehmen").PerformClick();
+
+                var exemplare = ((Inventor.AssemblyDocument)u.App.ActiveDocument).ComponentDefinition.Occurrences.Cast<Inventor.ComponentOccurrence>().ToList();
+                Assert.Equal(new[] { "Seitenteil_V.ipt", "Seitenteil_V.ipt", "Querstrebe.ipt" }, exemplare.Select(o => Path.GetFileName(o.ReferencedFileDescriptor.FullFileName)));
+                Assert.Equal("500 mm", exemplare[0].Definition.Parameters["Hoehe"].Expression);
+                Assert.Equal("400 mm", u.Parameter("Seitenteil.ipt")["Hoehe"].Expression);
             }
         }
 

@@ -79,11 +79,21 @@ namespace DradeTo.Tests
                 Umgebung.Antworten<frmParameterBrowserKonfig>(f =>
                 {
                     Umgebung.Seite(f, "tabVorgabe");
+                    var vorgabe = Umgebung.Feld<DataGridView>(f, "dgvVorgabeParameter");
+                    int neu = vorgabe.NewRowIndex;
+                    string[] werte = { "Tiefe", "12 mm" };
+                    for (int spalte = 0; spalte < werte.Length; spalte++)
+                    {
+                        vorgabe.CurrentCell = vorgabe.Rows[neu].Cells[spalte];
+                        vorgabe.BeginEdit(false);
+                        vorgabe.EditingControl.Text = werte[spalte];
+                    }
+                    vorgabe.CurrentCell = vorgabe.Rows[neu].Cells[0];
                     Umgebung.Antworten<frmParameterAuswahl>(a =>
                     {
                         foreach (DataGridViewRow zeile in Umgebung.Feld<DataGridView>(a, "dgvAuswahl").Rows)
                         {
-                            zeile.Cells[0].Value = new[] { "Hoehe", "Lackiert", "Werkstoff", "Breite" }.Contains(zeile.Cells[1].Value);
+                            zeile.Cells[0].Value = new[] { "Hoehe", "Lackiert", "Werkstoff", "Breite", "Tiefe" }.Contains(zeile.Cells[1].Value);
                         }
                         Umgebung.Feld<Button>(a, "btnOk").PerformClick();
                     });
@@ -102,11 +112,12 @@ namespace DradeTo.Tests
                 u.Steuerelement<Button>("btnSettings").PerformClick();
 
                 Assert.Equal(4, zeilenGelesen);
-                Assert.Equal(new[] { "Hoehe", "Breite", "Lackiert", "Werkstoff" }, gelesen.Select(p => p.Name));
+                Assert.Equal(new[] { "Hoehe", "Breite", "Lackiert", "Werkstoff", "Tiefe" }, gelesen.Select(p => p.Name));
                 Assert.Equal(40.0, (double)gelesen[0].Vorgabewert, 6);
                 Assert.Equal(new[] { "20 mm", "30 mm", "40 mm", "" }, gelesen[1].MultiValueList);
                 Assert.Equal(true, gelesen[2].Vorgabewert);
                 Assert.Equal("S235", gelesen[3].Vorgabewert);
+                Assert.Equal("12 mm", gelesen[4].Vorgabewert);
                 Assert.False(File.Exists(datei));
                 Assert.Equal("", Settings.Default.ParamDateiPfad);
             }

@@ -21,6 +21,11 @@ namespace DradeTo.Tests
                 Assert.Equal("Parameterliste", rahmen.Text);
                 Assert.Same(u.Panel, rahmen.Controls[0]);
                 Assert.True(u.Panel.Visible);
+
+                u.AddIn.Deactivate();
+                u.AddIn.Activate(new Inventor.ApplicationAddInSite(u.App), false);
+                rahmen = u.App.MainFrame.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).OfType<GroupBox>().Single();
+                Assert.True(rahmen.Controls[0].Visible);
             }
         }
 

@@ -144,12 +144,12 @@ namespace DradeTo.Tests
         public static void Meldung(Action<string> text = null, DialogResult knopf = DialogResult.OK) =>
             Antworten<Form>(f => { text?.Invoke(Feld<string>(f, "msgbox_text")); f.DialogResult = knopf; }, f => f.GetType().Name == "MessageBoxForm");
 
-        /// <summary>answers the next file dialog with that file name</summary>
+        /// <summary>answers the next file dialog with that file name, or cancels it for null</summary>
         public static void Datei(string pfad) => Antworten<Form>(f =>
         {
             object dialog = Feld<object>(f, "owner");
             Feld<ComboBox>(dialog, "fileNameComboBox").Text = pfad;
-            Feld<Button>(dialog, "openSaveButton").PerformClick();
+            Feld<Button>(dialog, pfad == null ? "cancelButton" : "openSaveButton").PerformClick();
         }, f => f.GetType().Name == "DialogForm");
 
         public void Dispose()

@@ -770,7 +770,7 @@ namespace DradeTo {
         }
 
         private static void ParameterFavoritenExportieren(DataTable dtParamFavs) {
-            if (dtParamFavs.Rows.Count > 0) {
+            if (dtParamFavs.Columns.Count > 0) {
                 try {
                     dtParamFavs.WriteXml(Configuration.ParamFavDatei, XmlWriteMode.WriteSchema);
                 } catch (Exception ex) {
