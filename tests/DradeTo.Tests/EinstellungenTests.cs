@@ -71,16 +71,7 @@ namespace DradeTo.Tests
                 {
                     Umgebung.Seite(f, "tabFavoriten");
                     Umgebung.Feld<CheckBox>(f, "chkParameterfavoriten").Checked = true;
-                    var favoriten = Umgebung.Feld<DataGridView>(f, "dgvParameterfavoriten");
-                    int neu = favoriten.NewRowIndex;
-                    string[] werte = { "Breite", "20 mm; 40 mm" };
-                    for (int spalte = 0; spalte < werte.Length; spalte++)
-                    {
-                        favoriten.CurrentCell = favoriten.Rows[neu].Cells[spalte];
-                        favoriten.BeginEdit(false);
-                        favoriten.EditingControl.Text = werte[spalte];
-                    }
-                    favoriten.CurrentCell = favoriten.Rows[0].Cells[0];
+                    Umgebung.Eintippen(Umgebung.Feld<DataGridView>(f, "dgvParameterfavoriten"), "Breite", "20 mm; 40 mm");
                     Umgebung.Feld<Button>(f, "btnOk").PerformClick();
                 });
                 u.Steuerelement<Button>("btnSettings").PerformClick();

@@ -79,16 +79,7 @@ namespace DradeTo.Tests
                 Umgebung.Antworten<frmParameterBrowserKonfig>(f =>
                 {
                     Umgebung.Seite(f, "tabVorgabe");
-                    var vorgabe = Umgebung.Feld<DataGridView>(f, "dgvVorgabeParameter");
-                    int neu = vorgabe.NewRowIndex;
-                    string[] werte = { "Tiefe", "12 mm" };
-                    for (int spalte = 0; spalte < werte.Length; spalte++)
-                    {
-                        vorgabe.CurrentCell = vorgabe.Rows[neu].Cells[spalte];
-                        vorgabe.BeginEdit(false);
-                        vorgabe.EditingControl.Text = werte[spalte];
-                    }
-                    vorgabe.CurrentCell = vorgabe.Rows[neu].Cells[0];
+                    Umgebung.Eintippen(Umgebung.Feld<DataGridView>(f, "dgvVorgabeParameter"), "Tiefe", "12 mm");
                     Umgebung.Antworten<frmParameterAuswahl>(a =>
                     {
                         foreach (DataGridViewRow zeile in Umgebung.Feld<DataGridView>(a, "dgvAuswahl").Rows)

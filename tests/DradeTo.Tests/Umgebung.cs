@@ -140,6 +140,19 @@ namespace DradeTo.Tests
             Feld<TabControl>(dialog, "tabControl").SelectedTab = Feld<TabPage>(dialog, seite);
         }
 
+        /// <summary>types the values into the grid's new row, cell by cell, as the user does</summary>
+        public static void Eintippen(DataGridView grid, params string[] werte)
+        {
+            int neu = grid.NewRowIndex;
+            for (int spalte = 0; spalte < werte.Length; spalte++)
+            {
+                grid.CurrentCell = grid.Rows[neu].Cells[spalte];
+                grid.BeginEdit(false);
+                grid.EditingControl.Text = werte[spalte];
+            }
+            grid.CurrentCell = grid.Rows[neu].Cells[0];
+        }
+
         /// <summary>answers the next message box with the given button and hands on its text</summary>
         public static void Meldung(Action<string> text = null, DialogResult knopf = DialogResult.OK) =>
             Antworten<Form>(f => { text?.Invoke(Feld<string>(f, "msgbox_text")); f.DialogResult = knopf; }, f => f.GetType().Name == "MessageBoxForm");
