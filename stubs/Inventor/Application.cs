@@ -241,7 +241,6 @@ namespace Inventor
     public class DockableWindows
     {
         private readonly Panel _Andockbereich;
-        internal readonly HashSet<string> _Namen = new HashSet<string>();
 
         internal DockableWindows(Panel andockbereich)
         {
@@ -251,13 +250,13 @@ namespace Inventor
         /// <summary>throws when a window of that internal name is registered and not deleted yet</summary>
         public DockableWindow Add(string ClientId, string InternalName, string Title)
         {
-            if (!_Namen.Add(InternalName))
+            if (_Andockbereich.Controls.OfType<GroupBox>().Any(r => (string)r.Tag == InternalName))
             {
                 throw new ArgumentException("Andockbares Fenster bereits vorhanden: " + InternalName);
             }
-            var rahmen = new GroupBox { Text = Title, Dock = DockStyle.Fill };
+            var rahmen = new GroupBox { Text = Title, Dock = DockStyle.Fill, Tag = InternalName };
             _Andockbereich.Controls.Add(rahmen);
-            return new DockableWindow(this, InternalName, rahmen);
+            return new DockableWindow(rahmen);
         }
     }
 
@@ -265,14 +264,10 @@ namespace Inventor
 
     public class DockableWindow
     {
-        private readonly DockableWindows _Fenster;
-        private readonly string _Name;
         private readonly GroupBox _Rahmen;
 
-        internal DockableWindow(DockableWindows fenster, string name, GroupBox rahmen)
+        internal DockableWindow(GroupBox rahmen)
         {
-            _Fenster = fenster;
-            _Name = name;
             _Rahmen = rahmen;
         }
 
@@ -293,11 +288,7 @@ namespace Inventor
             _Rahmen.Controls.Add(fenster);
         }
 
-        /// <summary>removes the frame and frees its internal name</summary>
-        public void Delete()
-        {
-            _Rahmen.Parent?.Controls.Remove(_Rahmen);
-            _Fenster._Namen.Remove(_Name);
-        }
+        /// <summary>removes the frame, which frees its internal name</summary>
+        public void Delete() => _Rahmen.Parent?.Controls.Remove(_Rahmen);
     }
 }
