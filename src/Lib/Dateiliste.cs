@@ -86,31 +86,27 @@ public class Dateiliste : List<Listeneintrag>
 	[Obfuscation(Exclude=false, Feature="rename(mode=unicode,renameProperties=true,renameFields=true)")]
 	public Listeneintrag FindByFilename(string Dateiname)
 	{
-		Listeneintrag listeneintrag = null;
 		foreach (Listeneintrag item in this)
 		{
 			if (item.Dateiname == Dateiname)
 			{
-				listeneintrag = item;
-				break;
+				return item;
 			}
 		}
-		return listeneintrag;
+		return null;
 	}
 
 	[Obfuscation(Exclude=false, Feature="rename(mode=unicode,renameProperties=true,renameFields=true)")]
 	public Listeneintrag FindByBrowsername(string Browsername)
 	{
-		Listeneintrag listeneintrag = null;
 		foreach (Listeneintrag item in this)
 		{
 			if (item.Browsername == Browsername)
 			{
-				listeneintrag = item;
-				break;
+				return item;
 			}
 		}
-		return listeneintrag;
+		return null;
 	}
 
 	[Obfuscation(Exclude=false, Feature="rename(mode=unicode,renameProperties=true,renameFields=true)")]

@@ -7,11 +7,9 @@ public static class ParameterHandling
 	public static Parameters GetParametersObject(Document oDoc)
 	{
 		Parameters result = null;
-		PartComponentDefinition partComponentDefinition = null;
-		if (oDoc is PartDocument)
+		if (oDoc is PartDocument partDocument)
 		{
-			PartDocument partDocument = (PartDocument)oDoc;
-			partComponentDefinition = partDocument.ComponentDefinition;
+			PartComponentDefinition partComponentDefinition = partDocument.ComponentDefinition;
 			if (!partDocument.IsModifiable)
 			{
 				return null;
@@ -22,9 +20,8 @@ public static class ParameterHandling
 			}
 			result = partComponentDefinition.Parameters;
 		}
-		else if (oDoc is AssemblyDocument)
+		else if (oDoc is AssemblyDocument assemblyDocument)
 		{
-			AssemblyDocument assemblyDocument = (AssemblyDocument)oDoc;
 			AssemblyComponentDefinition assemblyComponentDefinition = assemblyDocument.ComponentDefinition;
 			if (!assemblyDocument.IsModifiable)
 			{

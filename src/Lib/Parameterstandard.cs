@@ -100,7 +100,7 @@ namespace DradeTo.Lib
                     }
 
 
-            // 'failure if unsupported configuration file
+            //failure if unsupported configuration file
             if (iVersion == 0)
             {
                 MessageBox.Show(parent, "Fehler beim Einlesen der Konfigurationsdatei " + ParamQuellDatei + StringResources.Lookup(34218), "Einlesen der Parameterkonfiguration", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -193,12 +193,12 @@ namespace DradeTo.Lib
             /////////////////////////////////////////
             sListe += StringResources.Lookup(32792);
 
-            //('next comment header file)
+            //next comment line of the header: file, date, time, user
             sListe += _FKonfigurationspfad + StringResources.Lookup(33782) + System.DateTime.Today.ToShortDateString();
             sListe += StringResources.Lookup(33782) + System.DateTime.Now.ToShortTimeString() + StringResources.Lookup(33782) + _FApplication.UserName + StringResources.Lookup(33777);
 
 
-            //('comment header file 3e)
+            //comment line of the header: source document
             sListe += StringResources.Lookup(33619) + (oQuellDokument == null ? "" : oQuellDokument.FullDocumentName) + StringResources.Lookup(33777);
             sListe += StringResources.Lookup(33609);
             Inventor.UnitsOfMeasure oUm = _FApplication.UnitsOfMeasure;
@@ -207,18 +207,14 @@ namespace DradeTo.Lib
             {
                 sListe += oParameter.Name + StringResources.Lookup(33777);
                 sListe += oParameter.Einheit + StringResources.Lookup(33777);
-                object oWert;
-                double dWert;
-                oWert = oParameter.Vorgabewert;
-                if (oParameter.Wertetyp == typeof(double).ToString() && oWert is double)
+                object oWert = oParameter.Vorgabewert;
+                if (oParameter.Wertetyp == typeof(double).ToString() && oWert is double dWert)
                 {
-                    dWert = (double)oWert;
-
                     sListe += dWert.ToString() + StringResources.Lookup(33777);
                 }
-                else if (oParameter.Wertetyp == typeof(string).ToString() && oWert is string)
+                else if (oParameter.Wertetyp == typeof(string).ToString() && oWert is string sWert)
                 {
-                    sListe += (string)oWert + StringResources.Lookup(33777);
+                    sListe += sWert + StringResources.Lookup(33777);
                 }
                 else if (oParameter.Wertetyp == typeof(bool).ToString() && bool.TryParse(oParameter.Vorgabewert.ToString(), out bool bWert))
                 {
@@ -237,14 +233,9 @@ namespace DradeTo.Lib
                 string sTrennListe = string.Empty;
                 if (oParameter.MultiValueList != null)
                 {
-                    string[] oSL;
-                    int Zebra;
-                    oSL = oParameter.MultiValueList;
-                    Zebra = 0;
-                    while (Zebra < oSL.Length)
+                    foreach (string sEintrag in oParameter.MultiValueList)
                     {
-                        sTrennListe += oSL[Zebra] + StringResources.Lookup(33638);   //um Zeilen der Parameterliste abgegrenzt abzubilden
-                        Zebra++;
+                        sTrennListe += sEintrag + StringResources.Lookup(33638);   //um Zeilen der Parameterliste abgegrenzt abzubilden
                     }
                 }
                 sListe += sTrennListe + StringResources.Lookup(33777);
@@ -288,25 +279,24 @@ namespace DradeTo.Lib
                 try
                 {
                     oParam = oEigenesParamList[oParameter.Name];
-                    string Kerbholz;
+                    string sText;
 
                     //Wert des Dokuments normieren
                     object oWert = oParam.Value;
-                    if (oWert is double)
+                    if (oWert is double dWert)
                     {
-                        double dWert = (double)oWert;
                         strParameter = oUM.GetPreciseStringFromValue(dWert, oParam.Units);
                     }
-                    else if (oWert is bool)
+                    else if (oWert is bool bWert)
                     {
-                        strParameter = ((bool)oWert).ToString();
+                        strParameter = bWert.ToString();
                     }
                     else
                     {
-                        Kerbholz = oWert as string;
-                        if (Kerbholz != null)
+                        sText = oWert as string;
+                        if (sText != null)
                         {
-                            strParameter = Kerbholz;
+                            strParameter = sText;
                         }
                         else
                         {
@@ -318,22 +308,21 @@ namespace DradeTo.Lib
 
                     //Vorgabewert normieren
 
-                    if (oParameter.Wertetyp == typeof(double).ToString() && oParameter.Vorgabewert is double)
+                    if (oParameter.Wertetyp == typeof(double).ToString() && oParameter.Vorgabewert is double dStandard)
                     {
-                        double StandardTest = (double)oParameter.Vorgabewert;
-                        strStandard = oUM.GetPreciseStringFromValue(StandardTest, oParameter.Einheit);
+                        strStandard = oUM.GetPreciseStringFromValue(dStandard, oParameter.Einheit);
                     }
 
-                    else if (oParameter.Wertetyp == typeof(bool).ToString() && bool.TryParse(oParameter.Vorgabewert.ToString(), out bool sGwstring))
+                    else if (oParameter.Wertetyp == typeof(bool).ToString() && bool.TryParse(oParameter.Vorgabewert.ToString(), out bool bStandard))
                     {
-                        strStandard = sGwstring.ToString();
+                        strStandard = bStandard.ToString();
                     }
                     else
                     {
-                        Kerbholz = oParameter.Vorgabewert as string;
-                        if (Kerbholz != null)
+                        sText = oParameter.Vorgabewert as string;
+                        if (sText != null)
                         {
-                            strStandard = Kerbholz;
+                            strStandard = sText;
                         }
                         else
                         {
@@ -395,10 +384,9 @@ namespace DradeTo.Lib
                             object oWert = oParameter.Vorgabewert;
 
 
-                            if (oParameter.Wertetyp == typeof(double).ToString() && oWert is double)
+                            if (oParameter.Wertetyp == typeof(double).ToString() && oWert is double Wert)
                             {
                                 var oUM = oPartDoc.UnitsOfMeasure;
-                                double Wert = (double)oWert;
 
                                 if (oUM.IsExpressionValid(oParameter.Vorgabewert?.ToString() + StringResources.Lookup(33374) + oParameter.Einheit, StringResources.Lookup(33368)))
                                 {
@@ -440,7 +428,7 @@ namespace DradeTo.Lib
                                 Inventor.UserParameter oUserParam;
 
                                 if (oParameter.Wertetyp == typeof(double).ToString())
-                                    oUserParam = oUserParamList.AddByExpression(oParameter.Name, parameterValueFormatted.ToString(), oParameter.Einheit);
+                                    oUserParam = oUserParamList.AddByExpression(oParameter.Name, parameterValueFormatted, oParameter.Einheit);
 
 
                                 else if (oParameter.Wertetyp == typeof(bool).ToString())
@@ -482,18 +470,16 @@ namespace DradeTo.Lib
                             if (!oParameter.IstStandard)
                             {
                                 Inventor.UnitsOfMeasure oUM = oPartDoc.UnitsOfMeasure;
-                                object x = oParameter.Vorgabewert;
-                                if (x is double)
+                                object oWert = oParameter.Vorgabewert;
+                                if (oWert is double dWert)
                                 {
-                                    double dWeird = (double)x;
                                     //der Vorgabewert steht in Datenbankeinheiten (cm, rad, ul), der Ausdruck in der Einheit des Parameters
-                                    oParam.Expression = oUM.GetPreciseStringFromValue(dWeird, oParameter.Einheit);
+                                    oParam.Expression = oUM.GetPreciseStringFromValue(dWert, oParameter.Einheit);
 
                                 }
-                                else if(x is bool)
+                                else if(oWert is bool bWert)
                                 {
-                                    bool boolWert = (bool)x;
-                                    oParam.Value = boolWert;
+                                    oParam.Value = bWert;
                                 }
                                 else{
                                     oParam.Expression = oParameter.Vorgabewert.ToString();
