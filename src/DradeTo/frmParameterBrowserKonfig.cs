@@ -140,7 +140,7 @@ namespace DradeTo {
 
         private void frmParameterBrowserKonfig_Load(object sender, EventArgs e) {
             Point point;
-            bool flag;
+            bool positionGefunden;
             bool geladen;
             SetWindowLong(
                 Handle,
@@ -164,22 +164,22 @@ namespace DradeTo {
             BackColor = Color.FromArgb(242, 197, 106);
             point = Settings.Default.LetztePos;
             Screen[] allScreens = Screen.AllScreens;
-            flag = false;
+            positionGefunden = false;
             for (int index = 0; index < allScreens.Length; index++) {
                 Rectangle workingArea = allScreens[index].WorkingArea;
                 if (workingArea.Contains(point)) {
-                    flag = true;
+                    positionGefunden = true;
                     break;
                 }
             }
-            if (!flag) {
+            if (!positionGefunden) {
                 point = new Point(invApp.Left + 100, invApp.Top + 100);
             }
             Location = point;
             Size = Settings.Default.LetzteSize;
             MinimumSize = new Size(
-                0x1ef,
-                0x23e);
+                495,
+                574);
             EinstellungenLaden();
             geladen = false;
             if (vorgabeStandard != null) {
@@ -201,25 +201,23 @@ namespace DradeTo {
             Inventor.UnitsOfMeasure unitsOfMeasure = invApp.UnitsOfMeasure;
             if (vorgabeStandard != null) {
                 foreach (VorgabeParameter vorgabeParameter in vorgabeStandard) {
-                    object obj2;
-                    if (vorgabeParameter.Vorgabewert is double) {
-                        double num2 = (double)vorgabeParameter.Vorgabewert;
-                        obj2 = unitsOfMeasure.GetPreciseStringFromValue(
-                            num2,
+                    string wert;
+                    if (vorgabeParameter.Vorgabewert is double zahl) {
+                        wert = unitsOfMeasure.GetPreciseStringFromValue(
+                            zahl,
                             vorgabeParameter.Einheit);
-                    } else if (vorgabeParameter.Vorgabewert is bool) {
-                        bool flag3 = (bool)vorgabeParameter.Vorgabewert;
-                        obj2 = flag3.ToString();
+                    } else if (vorgabeParameter.Vorgabewert is bool wahrheitswert) {
+                        wert = wahrheitswert.ToString();
                     } else {
-                        string str2 = vorgabeParameter.Vorgabewert as string;
-                        if (str2 == null) {
+                        string text = vorgabeParameter.Vorgabewert as string;
+                        if (text == null) {
                             continue;
                         }
-                        obj2 = str2;
+                        wert = text;
                     }
                     int index = dgvVorgabeParameter.Rows.Add(new object[] {
                         vorgabeParameter.Name,
-                        obj2,
+                        wert,
                         vorgabeParameter.Schlüssel,
                         vorgabeParameter.Export,
                         vorgabeParameter.Kommentar
@@ -233,7 +231,7 @@ namespace DradeTo {
         protected override void WndProc(ref Message m) {
             base.WndProc(ref m);
             if (m.Msg == WM_NCHITTEST) {
-                Point pt = new Point((short)((long)m.LParam & 0xffff), (short)(((long)m.LParam >> 0x10) & 0xffff));
+                Point pt = new Point((short)((long)m.LParam & 0xffff), (short)(((long)m.LParam >> 16) & 0xffff));
                 pt = PointToClient(pt);
                 if (pt.X <= 5) {
                     if (pt.Y <= 5) {
@@ -326,16 +324,16 @@ namespace DradeTo {
             this.chkExportparam.Checked = Settings.Default.Exportparam;
             this.chkSchluesselparam.Checked = Settings.Default.Schlüsselparam;
             this.chkGeaenderteEinfaerben.Checked = Settings.Default.GeänderteEinfärben;
-            btnFarbeGeaenderte.BackColor = Color.FromArgb(0xff, Settings.Default.FarbeGeänderte);
+            btnFarbeGeaenderte.BackColor = Color.FromArgb(255, Settings.Default.FarbeGeänderte);
             this.numGeaenderteDeckkraft.Value = DeckkraftAusFarbe(Settings.Default.FarbeGeänderte);
             this.chkUngenutzteEinfaerben.Checked = Settings.Default.UngenutzteEinfärben;
-            btnFarbeUngenutzte.BackColor = Color.FromArgb(0xff, Settings.Default.FarbeUngenutzte);
+            btnFarbeUngenutzte.BackColor = Color.FromArgb(255, Settings.Default.FarbeUngenutzte);
             this.numUngenutzteDeckkraft.Value = DeckkraftAusFarbe(Settings.Default.FarbeUngenutzte);
             this.chkVerschiedeneEinfaerben.Checked = Settings.Default.VerschiedeneEinfärben;
-            btnFarbeVerschiedene.BackColor = Color.FromArgb(0xff, Settings.Default.FarbeVerschiedene);
+            btnFarbeVerschiedene.BackColor = Color.FromArgb(255, Settings.Default.FarbeVerschiedene);
             this.numVerschiedeneDeckkraft.Value = DeckkraftAusFarbe(Settings.Default.FarbeVerschiedene);
             this.chkAlleMitDiesemParamEinfaerben.Checked = Settings.Default.AlleMitDiesemParamEinfärben;
-            btnFarbeAlleMitDiesemParam.BackColor = Color.FromArgb(0xff, Settings.Default.FarbeAlleMitDiesemParam);
+            btnFarbeAlleMitDiesemParam.BackColor = Color.FromArgb(255, Settings.Default.FarbeAlleMitDiesemParam);
             this.numAlleMitDiesemParamDeckkraft.Value = DeckkraftAusFarbe(Settings.Default.FarbeAlleMitDiesemParam);
             this.chkParameterStandardVerwenden.Checked = false;
             chkParameterStandardVerwenden.Enabled = false;
@@ -368,13 +366,13 @@ namespace DradeTo {
         }
 
         private decimal DeckkraftAusFarbe(Color farbe) {
-            decimal num = (decimal)(farbe.A / 256.0);
-            if (num > new decimal(8999, 0, 0, false, 4)) {
-                num = new decimal(9, 0, 0, false, 1);
-            } else if (num < new decimal(10001, 0, 0, false, 5)) {
-                num = new decimal(1, 0, 0, false, 1);
+            decimal deckkraft = (decimal)(farbe.A / 256.0);
+            if (deckkraft > 0.8999m) {
+                deckkraft = 0.9m;
+            } else if (deckkraft < 0.10001m) {
+                deckkraft = 0.1m;
             }
-            return num;
+            return deckkraft;
         }
 
         private void frmParameterBrowserKonfig_Shown(object sender, EventArgs e) {
@@ -499,22 +497,22 @@ namespace DradeTo {
             dgvVorgabeParameter.Rows.Clear();
             unitsOfMeasure = invApp.UnitsOfMeasure;
             foreach (VorgabeParameter vorgabeParameter in vorgabeStandard) {
-                object obj2;
+                string wert;
                 string valueDefault = vorgabeParameter.Vorgabewert as string;
                 if (vorgabeParameter.Wertetyp == typeof(string).ToString() && valueDefault != null) {
-                    obj2 = valueDefault;
-                } else if (vorgabeParameter.Wertetyp == typeof(bool).ToString() && vorgabeParameter.Vorgabewert is bool flag) {
-                    obj2 = flag.ToString();
-                } else if (vorgabeParameter.Wertetyp == typeof(double).ToString() && vorgabeParameter.Vorgabewert is double num2) {
-                    obj2 = unitsOfMeasure.GetPreciseStringFromValue(
-                        num2,
+                    wert = valueDefault;
+                } else if (vorgabeParameter.Wertetyp == typeof(bool).ToString() && vorgabeParameter.Vorgabewert is bool wahrheitswert) {
+                    wert = wahrheitswert.ToString();
+                } else if (vorgabeParameter.Wertetyp == typeof(double).ToString() && vorgabeParameter.Vorgabewert is double zahl) {
+                    wert = unitsOfMeasure.GetPreciseStringFromValue(
+                        zahl,
                         vorgabeParameter.Einheit);
                 } else {
                     continue;
                 }
                 int index = dgvVorgabeParameter.Rows.Add(new object[] {
                     vorgabeParameter.Name,
-                    obj2,
+                    wert,
                     vorgabeParameter.Schlüssel,
                     vorgabeParameter.Export,
                     vorgabeParameter.Kommentar
@@ -535,9 +533,9 @@ namespace DradeTo {
                     if (ParameterHandling.ParameterTypGültig(parameter)) {
                         VorgabeParameter vorgabeParameter = new VorgabeParameter(parameter);
                         if (vorgabeStandard != null) {
-                            foreach (VorgabeParameter vorgabeParameter2 in vorgabeStandard) {
-                                if (vorgabeParameter2.Name == vorgabeParameter.Name) {
-                                    vorgabeParameter.IstStandard = vorgabeParameter2.IstStandard;
+                            foreach (VorgabeParameter bisherigerParameter in vorgabeStandard) {
+                                if (bisherigerParameter.Name == vorgabeParameter.Name) {
+                                    vorgabeParameter.IstStandard = bisherigerParameter.IstStandard;
                                     break;
                                 }
                             }
@@ -556,12 +554,12 @@ namespace DradeTo {
                     continue;
                 }
                 try {
-                    string text = (string)dataGridViewRow.Cells[1].Value;
+                    string wert = (string)dataGridViewRow.Cells[1].Value;
                     VorgabeParameter vorgabeParameter = (VorgabeParameter)dataGridViewRow.Tag;
                     if (vorgabeParameter == null) {
                         vorgabeParameter = new VorgabeParameter();
-                        for (int i = 0; i < text.Length; i++) {
-                            char c = text[i];
+                        for (int i = 0; i < wert.Length; i++) {
+                            char c = wert[i];
                             if (char.IsLetter(c)) {
                                 vorgabeParameter.Einheit += c;
                             }
@@ -571,17 +569,15 @@ namespace DradeTo {
                     try {
                         if (vorgabeParameter.Wertetyp == typeof(double).ToString()) {
                             vorgabeParameter.Vorgabewert = (double)unitsOfMeasure.GetValueFromExpression(
-                                text,
+                                wert,
                                 vorgabeParameter.Einheit);
                         } else {
-                            object obj = dataGridViewRow.Cells[1].Value;
-                            if (obj is bool) {
-                                bool flag = (bool)obj;
-                                vorgabeParameter.Vorgabewert = flag.ToString();
+                            if (dataGridViewRow.Cells[1].Value is bool wahrheitswert) {
+                                vorgabeParameter.Vorgabewert = wahrheitswert.ToString();
                             } else {
-                                string str3 = dataGridViewRow.Cells[1].Value as string;
-                                if (str3 != null) {
-                                    vorgabeParameter.Vorgabewert = str3;
+                                string text = dataGridViewRow.Cells[1].Value as string;
+                                if (text != null) {
+                                    vorgabeParameter.Vorgabewert = text;
                                 }
                             }
                         }
@@ -605,9 +601,9 @@ namespace DradeTo {
                 }
                 zeile++;
             }
-            foreach (VorgabeParameter vorgabeParameter3 in vorgabeStandard) {
-                if (standardParams.Find(p => p.Name == vorgabeParameter3.Name) == null) {
-                    standardParams.Add(vorgabeParameter3);
+            foreach (VorgabeParameter tabellenParameter in vorgabeStandard) {
+                if (standardParams.Find(p => p.Name == tabellenParameter.Name) == null) {
+                    standardParams.Add(tabellenParameter);
                 }
             }
             using (frmParameterAuswahl frmParameterAuswahl = new frmParameterAuswahl(invApp, standardParams)) {
@@ -637,13 +633,13 @@ namespace DradeTo {
             Inventor.Document activeDocument = invApp.ActiveDocument;
             parameters = ParameterHandling.GetParametersObject(activeDocument);
             foreach (Inventor.Parameter parameter in parameters) {
-                bool flag = false;
+                bool vorhanden = false;
                 foreach (VorgabeParameter vorgabeParameter in erweiterterStandard) {
                     if (vorgabeParameter.Name == parameter.Name) {
-                        flag = true;
+                        vorhanden = true;
                     }
                 }
-                if (!flag && ParameterHandling.ParameterTypGültig(parameter) && parameter.Value is double) {
+                if (!vorhanden && ParameterHandling.ParameterTypGültig(parameter) && parameter.Value is double) {
                     VorgabeParameter item = new VorgabeParameter(parameter);
                     erweiterterStandard.Add(item);
                 }
@@ -662,22 +658,22 @@ namespace DradeTo {
             dgvVorgabeParameter.Rows.Clear();
             Inventor.UnitsOfMeasure unitsOfMeasure = invApp.UnitsOfMeasure;
             foreach (VorgabeParameter vorgabeParameter in vorgabeStandard) {
-                object obj2;
+                string wert;
                 string valueDefault = vorgabeParameter.Vorgabewert as string;
                 if (valueDefault != null) {
-                    obj2 = valueDefault;
-                } else if (vorgabeParameter.Vorgabewert is bool flag4) {
-                    obj2 = flag4.ToString();
-                } else if (vorgabeParameter.Vorgabewert is double num3) {
-                    obj2 = unitsOfMeasure.GetPreciseStringFromValue(
-                        num3,
+                    wert = valueDefault;
+                } else if (vorgabeParameter.Vorgabewert is bool wahrheitswert) {
+                    wert = wahrheitswert.ToString();
+                } else if (vorgabeParameter.Vorgabewert is double zahl) {
+                    wert = unitsOfMeasure.GetPreciseStringFromValue(
+                        zahl,
                         vorgabeParameter.Einheit);
                 } else {
                     continue;
                 }
                 int index = dgvVorgabeParameter.Rows.Add(new object[] {
                     vorgabeParameter.Name,
-                    obj2,
+                    wert,
                     vorgabeParameter.Schlüssel,
                     vorgabeParameter.Export,
                     vorgabeParameter.Kommentar
@@ -798,22 +794,20 @@ namespace DradeTo {
                     return;
             }
             if (favoritenGeaendert) {
-                DataTable dataTable1 = (DataTable)dgvParameterfavoriten.Tag;
-                dataTable1.Rows.Clear();
+                DataTable dtParamFavs = (DataTable)dgvParameterfavoriten.Tag;
+                dtParamFavs.Rows.Clear();
                 foreach (DataGridViewRow zeile in dgvParameterfavoriten.Rows)
                     if (!zeile.IsNewRow)
-                        dataTable1.Rows.Add(zeile.Cells[0].Value, zeile.Cells[1].Value);
-                for (int i = 0; i < dataTable1.Rows.Count; i++) {
-                    for (int j = 0; j < dataTable1.Columns.Count; j++) {
-                        object o = dataTable1.Rows[i][j];
-                        bool flag = !(o is string s && s.Length > 0);
-                        if (flag) {
+                        dtParamFavs.Rows.Add(zeile.Cells[0].Value, zeile.Cells[1].Value);
+                for (int i = 0; i < dtParamFavs.Rows.Count; i++) {
+                    for (int j = 0; j < dtParamFavs.Columns.Count; j++) {
+                        if (!(dtParamFavs.Rows[i][j] is string s && s.Length > 0)) {
                             MessageBox.Show("Aus der " + (i + 1).ToString() + ". Zeile wurden nicht alle Werte gefüllt." + "Bitte prüfen und die Änderungen neu abspeichern!", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             return;
                         }
                     }
                 }
-                ParameterFavoritenExportieren(dataTable1);
+                ParameterFavoritenExportieren(dtParamFavs);
             }
             Settings.Default.Einzelauswahl = rbEinzelauswahl.Checked;
             Settings.Default.RekursivBeiMehrfachauswahl = this.chkRekursivBeiMehrfachauswahl.Checked;
