@@ -68,8 +68,8 @@ namespace DradeTo
             this.BackColor = Color.FromArgb(242, 197, 106);
             this.Padding = new Padding(4);
 
-            btnMinimize.MouseEnter += new EventHandler(this._Form_MouseEnter);
-            btnMinimize.MouseLeave += new EventHandler(this._Form_MouseLeave);
+            btnMinimize.MouseEnter += new EventHandler(this.btnMinimize_MouseEnter);
+            btnMinimize.MouseLeave += new EventHandler(this.btnMinimize_MouseLeave);
             btnClose.MouseEnter += new EventHandler(this.btnClose_MouseEnter);
             btnClose.MouseLeave += new EventHandler(this.btnClose_MouseLeave);
             // Fenstereigenschaften Verschiebbarkeit
@@ -101,8 +101,7 @@ namespace DradeTo
                 pos = new Point(fInventorApp.Left + 100, fInventorApp.Top + 100);
             this.Location = pos;
             this.MinimumSize = new Size(521, 504);
-            Size size = Properties.Settings.Default.LetzteSizeFilterKonfig;
-            this.Size = size;
+            this.Size = Properties.Settings.Default.LetzteSizeFilterKonfig;
             this.MinimumSize = new Size(640, 480);
             dgvParameter.DataSource = LoadParameterTable(filterComboBox, Properties.Settings.Default.Parameterfilter);
             btnOk.Enabled = true; // unter .NET gibt RowsAdded beim Binden OK frei, Mono meldet gebundene Zeilen nicht
@@ -199,13 +198,13 @@ namespace DradeTo
             fVerschiebungAktiv = false;
         }
 
-        private void _Form_MouseEnter(object sender, EventArgs e)
+        private void btnMinimize_MouseEnter(object sender, EventArgs e)
         {
             btnMinimize.BackColor = SystemColors.GradientActiveCaption;
             btnMinimize.ForeColor = Color.DarkRed;
         }
 
-        private void _Form_MouseLeave(object sender, EventArgs e)
+        private void btnMinimize_MouseLeave(object sender, EventArgs e)
         {
             btnMinimize.BackColor = SystemColors.Control;
             btnMinimize.ForeColor = SystemColors.ControlText;
@@ -262,7 +261,7 @@ namespace DradeTo
             DataSet dataSet = (DataSet)filterComboBox.Tag;
             if (filterComboBox.SelectedIndex == 0)
             {
-                MessageBox.Show(this, Properties.Strings.FilterNonDeleate, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(this, Properties.Strings.FilterNotDeletable, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
             string selectedIndexValue = filterComboBox.SelectedItem.ToString();
@@ -275,7 +274,7 @@ namespace DradeTo
         {
             if (e.KeyCode == Keys.Enter)
             {
-                pbPFAdd01.PerformClick();
+                btnAdNewPFSave.PerformClick();
             }
             else if (e.KeyCode == Keys.Escape)
             {
@@ -306,13 +305,12 @@ namespace DradeTo
 
         #region Combo Register
 
-        private void cbxParameterFilter_SelectedIndexChanged(object sender, EventArgs e)
+        private void filterComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (filterComboBox.SelectedItem == null) return; // Mono meldet auch das Entfernen des gewählten Eintrags, .NET nicht
             Properties.Settings.Default.Parameterfilter = filterComboBox.SelectedItem.ToString();
             Properties.Settings.Default.Save();
-            DataTable tmpdataTable = ((DataSet)filterComboBox.Tag).Tables[filterComboBox.SelectedItem.ToString()];
-            dgvParameter.DataSource = tmpdataTable;
+            dgvParameter.DataSource = ((DataSet)filterComboBox.Tag).Tables[filterComboBox.SelectedItem.ToString()];
         }
 
         #endregion
@@ -328,8 +326,8 @@ namespace DradeTo
                 {
 
                     SaveFileDialog saveFileDialog = new SaveFileDialog();
-                    saveFileDialog.Filter = Properties.Strings.XcelExportFilter;
-                    saveFileDialog.Title = Properties.Strings.XcelExportTitle;
+                    saveFileDialog.Filter = Properties.Strings.ExcelExportFilter;
+                    saveFileDialog.Title = Properties.Strings.ExcelExportTitle;
                     if (saveFileDialog.ShowDialog(this) == DialogResult.OK)
                     {
                         // Initialize XlsIO instance
@@ -362,13 +360,13 @@ namespace DradeTo
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show(this, ex.ToString(), Properties.Strings.XcelExportTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(this, ex.ToString(), Properties.Strings.ExcelExportTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
 
         /// <summary>
-        /// Import Parameterfilterfile aus Xcel
+        /// Import Parameterfilterfile aus Excel
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
@@ -377,8 +375,8 @@ namespace DradeTo
             try
             {
                 OpenFileDialog openFileDialog = new OpenFileDialog();
-                openFileDialog.Filter = Properties.Strings.XcelExportFilter;
-                openFileDialog.Title = Properties.Strings.XcelImportTitle;
+                openFileDialog.Filter = Properties.Strings.ExcelExportFilter;
+                openFileDialog.Title = Properties.Strings.ExcelImportTitle;
                 if (openFileDialog.ShowDialog(this) == DialogResult.OK)
                 {
                     DataSet dataSet = new DataSet();
@@ -409,7 +407,7 @@ namespace DradeTo
             }
             catch (Exception ex)
             {
-                MessageBox.Show(this, ex.ToString(), Properties.Strings.XcelImportTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(this, ex.ToString(), Properties.Strings.ExcelImportTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -424,7 +422,7 @@ namespace DradeTo
         public static DataSet XmlImport()
         {
             DataSet dataSet = null;
-            if (!System.IO.File.Exists((string)Lib.Configuration.ParamFilterDatei))
+            if (!System.IO.File.Exists(Lib.Configuration.ParamFilterDatei))
             {// Import Standard Parameterfilter
                 dataSet = new DataSet(Properties.Strings.MasterFilterName);
                 DataTable dataTableTemplate = new DataTable(Properties.Strings.TemplateFilterName);
@@ -436,7 +434,7 @@ namespace DradeTo
             try
             {
                 dataSet = new DataSet();
-                dataSet.ReadXml((string)Lib.Configuration.ParamFilterDatei);
+                dataSet.ReadXml(Lib.Configuration.ParamFilterDatei);
             }
             catch
             {
@@ -457,7 +455,7 @@ namespace DradeTo
         {
             try
             {
-                ds.WriteXml((string)Lib.Configuration.ParamFilterDatei, XmlWriteMode.IgnoreSchema);
+                ds.WriteXml(Lib.Configuration.ParamFilterDatei, XmlWriteMode.IgnoreSchema);
             }
             catch
             {
@@ -520,7 +518,7 @@ namespace DradeTo
             Properties.Settings.Default.Save();
         }
 
-        private void _DataGridView_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
+        private void dgvParameter_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
         {
             btnOk.Enabled = true;
         }
@@ -558,7 +556,7 @@ namespace DradeTo
         }
 
 
-        private void _ButtonCancel_Click(object sender, EventArgs e)
+        private void btnCancel_Click(object sender, EventArgs e)
         {
             this.DialogResult = DialogResult.Cancel;
             this.Close();
@@ -606,28 +604,28 @@ namespace DradeTo
             this.lblTopFormText = new System.Windows.Forms.Label();
             this.lnkHilfe = new System.Windows.Forms.LinkLabel();
             this.pnlParameterFilter = new System.Windows.Forms.Panel();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblCopyright = new System.Windows.Forms.Label();
             this.formParent = new System.Windows.Forms.Panel();
             this.tlpFilterVerwaltungSeite = new System.Windows.Forms.TableLayoutPanel();
             this.lblSelectedParameterFilter = new System.Windows.Forms.Label();
             this.panelAddNewPF = new System.Windows.Forms.Panel();
-            this.pbPFAdd01 = new System.Windows.Forms.Button();
+            this.btnAdNewPFSave = new System.Windows.Forms.Button();
             this.tbxAdNewPFName = new System.Windows.Forms.TextBox();
             this.btnAdNewPFCancel = new System.Windows.Forms.Label();
             this.lblAdNewPF = new System.Windows.Forms.Label();
             this.lbxParameter = new System.Windows.Forms.ListBox();
-            this.pistDoubleClickHint = new System.Windows.Forms.PictureBox();
+            this.picDoubleClickHint = new System.Windows.Forms.PictureBox();
             this.btnSavePFAdd = new System.Windows.Forms.Button();
             this.dgvParameter = new System.Windows.Forms.DataGridView();
-            this.label2 = new System.Windows.Forms.Label();
-            this.lbxSelParameter = new System.Windows.Forms.Label();
+            this.lblAusgewaehlteParameter = new System.Windows.Forms.Label();
+            this.lblVorhandeneParameter = new System.Windows.Forms.Label();
             this.flpPFAdd = new System.Windows.Forms.FlowLayoutPanel();
             this.pnlTopForm.SuspendLayout();
             this.pnlParameterFilter.SuspendLayout();
             this.formParent.SuspendLayout();
             this.tlpFilterVerwaltungSeite.SuspendLayout();
             this.panelAddNewPF.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pistDoubleClickHint)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picDoubleClickHint)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvParameter)).BeginInit();
             this.flpPFAdd.SuspendLayout();
             this.SuspendLayout();
@@ -653,7 +651,7 @@ namespace DradeTo
             this.btnCancel.TabIndex = 1;
             this.btnCancel.Text = "Abbrechen";
             this.btnCancel.UseVisualStyleBackColor = true;
-            this.btnCancel.Click += new System.EventHandler(this._ButtonCancel_Click);
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
             // btnSavePFImport
             // 
@@ -724,7 +722,7 @@ namespace DradeTo
             this.filterComboBox.TabIndex = 62;
             this.toolTip1.SetToolTip(this.filterComboBox, "Wählen Sie ein Filter für den ParameterBrowser aus, der durch Sie hier angelegt u" +
         "nd befüllt werden kann.");
-            this.filterComboBox.SelectedIndexChanged += new System.EventHandler(this.cbxParameterFilter_SelectedIndexChanged);
+            this.filterComboBox.SelectedIndexChanged += new System.EventHandler(this.filterComboBox_SelectedIndexChanged);
             // 
             // pnlTopForm
             // 
@@ -797,12 +795,12 @@ namespace DradeTo
             this.lnkHilfe.Size = new System.Drawing.Size(126, 13);
             this.lnkHilfe.TabIndex = 2;
             this.lnkHilfe.TabStop = true;
-            this.lnkHilfe.Text = "Online Hilfe im Biwofuzz";
+            this.lnkHilfe.Text = "Online Hilfe im Wiki";
             // 
             // pnlParameterFilter
             // 
             this.pnlParameterFilter.BackColor = System.Drawing.SystemColors.Control;
-            this.pnlParameterFilter.Controls.Add(this.label1);
+            this.pnlParameterFilter.Controls.Add(this.lblCopyright);
             this.pnlParameterFilter.Controls.Add(this.btnCancel);
             this.pnlParameterFilter.Controls.Add(this.btnOk);
             this.pnlParameterFilter.Dock = System.Windows.Forms.DockStyle.Bottom;
@@ -811,14 +809,14 @@ namespace DradeTo
             this.pnlParameterFilter.Size = new System.Drawing.Size(640, 55);
             this.pnlParameterFilter.TabIndex = 2;
             // 
-            // label1
+            // lblCopyright
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(9, 31);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(38, 13);
-            this.label1.TabIndex = 0;
-            this.label1.Text = "© 2022";
+            this.lblCopyright.AutoSize = true;
+            this.lblCopyright.Location = new System.Drawing.Point(9, 31);
+            this.lblCopyright.Name = "lblCopyright";
+            this.lblCopyright.Size = new System.Drawing.Size(38, 13);
+            this.lblCopyright.TabIndex = 0;
+            this.lblCopyright.Text = "© 2022";
             // 
             // formParent
             // 
@@ -843,12 +841,12 @@ namespace DradeTo
             this.tlpFilterVerwaltungSeite.Controls.Add(this.lblSelectedParameterFilter, 0, 0);
             this.tlpFilterVerwaltungSeite.Controls.Add(this.panelAddNewPF, 2, 2);
             this.tlpFilterVerwaltungSeite.Controls.Add(this.lbxParameter, 0, 4);
-            this.tlpFilterVerwaltungSeite.Controls.Add(this.pistDoubleClickHint, 3, 0);
+            this.tlpFilterVerwaltungSeite.Controls.Add(this.picDoubleClickHint, 3, 0);
             this.tlpFilterVerwaltungSeite.Controls.Add(this.btnSavePFAdd, 1, 4);
             this.tlpFilterVerwaltungSeite.Controls.Add(this.dgvParameter, 2, 4);
             this.tlpFilterVerwaltungSeite.Controls.Add(this.filterComboBox, 0, 1);
-            this.tlpFilterVerwaltungSeite.Controls.Add(this.label2, 2, 3);
-            this.tlpFilterVerwaltungSeite.Controls.Add(this.lbxSelParameter, 0, 3);
+            this.tlpFilterVerwaltungSeite.Controls.Add(this.lblAusgewaehlteParameter, 2, 3);
+            this.tlpFilterVerwaltungSeite.Controls.Add(this.lblVorhandeneParameter, 0, 3);
             this.tlpFilterVerwaltungSeite.Controls.Add(this.flpPFAdd, 2, 1);
             this.tlpFilterVerwaltungSeite.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tlpFilterVerwaltungSeite.Location = new System.Drawing.Point(0, 0);
@@ -878,7 +876,7 @@ namespace DradeTo
             // panelAddNewPF
             // 
             this.panelAddNewPF.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.panelAddNewPF.Controls.Add(this.pbPFAdd01);
+            this.panelAddNewPF.Controls.Add(this.btnAdNewPFSave);
             this.panelAddNewPF.Controls.Add(this.tbxAdNewPFName);
             this.panelAddNewPF.Controls.Add(this.btnAdNewPFCancel);
             this.panelAddNewPF.Controls.Add(this.lblAdNewPF);
@@ -889,16 +887,16 @@ namespace DradeTo
             this.panelAddNewPF.Tag = "";
             this.panelAddNewPF.Visible = false;
             // 
-            // pbPFAdd01
+            // btnAdNewPFSave
             // 
-            this.pbPFAdd01.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.pbPFAdd01.Image = global::DradeTo.Properties.Resources.BitmapResource16;
-            this.pbPFAdd01.Location = new System.Drawing.Point(228, 36);
-            this.pbPFAdd01.Name = "pbPFAdd01";
-            this.pbPFAdd01.Size = new System.Drawing.Size(20, 23);
-            this.pbPFAdd01.TabIndex = 3;
-            this.pbPFAdd01.UseVisualStyleBackColor = true;
-            this.pbPFAdd01.Click += new System.EventHandler(this.PFSave_Click);
+            this.btnAdNewPFSave.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnAdNewPFSave.Image = global::DradeTo.Properties.Resources.BitmapResource16;
+            this.btnAdNewPFSave.Location = new System.Drawing.Point(228, 36);
+            this.btnAdNewPFSave.Name = "btnAdNewPFSave";
+            this.btnAdNewPFSave.Size = new System.Drawing.Size(20, 23);
+            this.btnAdNewPFSave.TabIndex = 3;
+            this.btnAdNewPFSave.UseVisualStyleBackColor = true;
+            this.btnAdNewPFSave.Click += new System.EventHandler(this.PFSave_Click);
             // 
             // tbxAdNewPFName
             // 
@@ -946,17 +944,17 @@ namespace DradeTo
             this.lbxParameter.SelectedIndexChanged += new System.EventHandler(this.lbxParameter_SelectedIndexChanged);
             this.lbxParameter.DoubleClick += new System.EventHandler(this.lbxParameter_DoubleClick);
             // 
-            // pistDoubleClickHint
+            // picDoubleClickHint
             // 
-            this.pistDoubleClickHint.Image = global::DradeTo.Properties.Resources.BitmapResource13;
-            this.pistDoubleClickHint.Location = new System.Drawing.Point(547, 3);
-            this.pistDoubleClickHint.Margin = new System.Windows.Forms.Padding(9, 3, 3, 3);
-            this.pistDoubleClickHint.Name = "pistDoubleClickHint";
-            this.tlpFilterVerwaltungSeite.SetRowSpan(this.pistDoubleClickHint, 5);
-            this.pistDoubleClickHint.Size = new System.Drawing.Size(85, 133);
-            this.pistDoubleClickHint.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
-            this.pistDoubleClickHint.TabIndex = 53;
-            this.pistDoubleClickHint.TabStop = false;
+            this.picDoubleClickHint.Image = global::DradeTo.Properties.Resources.BitmapResource13;
+            this.picDoubleClickHint.Location = new System.Drawing.Point(547, 3);
+            this.picDoubleClickHint.Margin = new System.Windows.Forms.Padding(9, 3, 3, 3);
+            this.picDoubleClickHint.Name = "picDoubleClickHint";
+            this.tlpFilterVerwaltungSeite.SetRowSpan(this.picDoubleClickHint, 5);
+            this.picDoubleClickHint.Size = new System.Drawing.Size(85, 133);
+            this.picDoubleClickHint.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.picDoubleClickHint.TabIndex = 53;
+            this.picDoubleClickHint.TabStop = false;
             // 
             // btnSavePFAdd
             // 
@@ -981,31 +979,31 @@ namespace DradeTo
             this.dgvParameter.RowHeadersWidth = 26;
             this.dgvParameter.Size = new System.Drawing.Size(292, 177);
             this.dgvParameter.TabIndex = 70;
-            this.dgvParameter.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this._DataGridView_RowsAdded);
+            this.dgvParameter.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.dgvParameter_RowsAdded);
             // 
-            // label2
+            // lblAusgewaehlteParameter
             // 
-            this.label2.AutoSize = true;
-            this.label2.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label2.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(8)))), ((int)(((byte)(82)))), ((int)(((byte)(161)))));
-            this.label2.Location = new System.Drawing.Point(243, 148);
-            this.label2.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(160, 17);
-            this.label2.TabIndex = 72;
-            this.label2.Text = "Ausgewählte Parameter:";
+            this.lblAusgewaehlteParameter.AutoSize = true;
+            this.lblAusgewaehlteParameter.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblAusgewaehlteParameter.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(8)))), ((int)(((byte)(82)))), ((int)(((byte)(161)))));
+            this.lblAusgewaehlteParameter.Location = new System.Drawing.Point(243, 148);
+            this.lblAusgewaehlteParameter.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
+            this.lblAusgewaehlteParameter.Name = "lblAusgewaehlteParameter";
+            this.lblAusgewaehlteParameter.Size = new System.Drawing.Size(160, 17);
+            this.lblAusgewaehlteParameter.TabIndex = 72;
+            this.lblAusgewaehlteParameter.Text = "Ausgewählte Parameter:";
             // 
-            // lbxSelParameter
+            // lblVorhandeneParameter
             // 
-            this.lbxSelParameter.AutoSize = true;
-            this.lbxSelParameter.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lbxSelParameter.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(8)))), ((int)(((byte)(82)))), ((int)(((byte)(161)))));
-            this.lbxSelParameter.Location = new System.Drawing.Point(3, 148);
-            this.lbxSelParameter.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
-            this.lbxSelParameter.Name = "lbxSelParameter";
-            this.lbxSelParameter.Size = new System.Drawing.Size(158, 17);
-            this.lbxSelParameter.TabIndex = 72;
-            this.lbxSelParameter.Text = "Vorhandene Parameter";
+            this.lblVorhandeneParameter.AutoSize = true;
+            this.lblVorhandeneParameter.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblVorhandeneParameter.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(8)))), ((int)(((byte)(82)))), ((int)(((byte)(161)))));
+            this.lblVorhandeneParameter.Location = new System.Drawing.Point(3, 148);
+            this.lblVorhandeneParameter.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
+            this.lblVorhandeneParameter.Name = "lblVorhandeneParameter";
+            this.lblVorhandeneParameter.Size = new System.Drawing.Size(158, 17);
+            this.lblVorhandeneParameter.TabIndex = 72;
+            this.lblVorhandeneParameter.Text = "Vorhandene Parameter";
             // 
             // flpPFAdd
             // 
@@ -1048,7 +1046,7 @@ namespace DradeTo
             this.tlpFilterVerwaltungSeite.PerformLayout();
             this.panelAddNewPF.ResumeLayout(false);
             this.panelAddNewPF.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pistDoubleClickHint)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picDoubleClickHint)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvParameter)).EndInit();
             this.flpPFAdd.ResumeLayout(false);
             this.ResumeLayout(false);
@@ -1067,13 +1065,13 @@ namespace DradeTo
         private System.Windows.Forms.Button btnOk;
         private System.Windows.Forms.ToolTip toolTip1;
         private System.Windows.Forms.Panel pnlParameterFilter;
-        private System.Windows.Forms.PictureBox pistDoubleClickHint;
+        private System.Windows.Forms.PictureBox picDoubleClickHint;
         private System.Windows.Forms.Panel formParent;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lblCopyright;
         private System.Windows.Forms.Panel panelAddNewPF;
         private System.Windows.Forms.Label btnAdNewPFCancel;
         private System.Windows.Forms.Button btnSavePFRemove;
-        private System.Windows.Forms.Button pbPFAdd01;
+        private System.Windows.Forms.Button btnAdNewPFSave;
         private System.Windows.Forms.Button btnSavePFImport;
         private System.Windows.Forms.Button btnSavePFExport;
         private System.Windows.Forms.Button btnSavePFAdd;
@@ -1081,13 +1079,13 @@ namespace DradeTo
         private System.Windows.Forms.DataGridView dgvParameter;
         private System.Windows.Forms.ListBox lbxParameter;
         private System.Windows.Forms.Label lblSelectedParameterFilter;
-        private System.Windows.Forms.Label lbxSelParameter;
+        private System.Windows.Forms.Label lblVorhandeneParameter;
         private System.Windows.Forms.TableLayoutPanel tlpFilterVerwaltungSeite;
         private System.Windows.Forms.FlowLayoutPanel flpPFAdd;
         private System.Windows.Forms.Button btnSavePFaddNew;
         private System.Windows.Forms.Label lblAdNewPF;
         private System.Windows.Forms.TextBox tbxAdNewPFName;
-        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label lblAusgewaehlteParameter;
         #endregion
     }
 }

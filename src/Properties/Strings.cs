@@ -5,10 +5,10 @@ namespace DradeTo.Properties
     /// </summary>
     internal static class Strings
     {
-        internal static string FilterNonDeleate { get { return "Der Standardfilter kann nicht gelöscht werden."; } }
-        internal static string XcelExportFilter { get { return "Excel-Arbeitsmappe (*.xlsx)|*.xlsx"; } }
-        internal static string XcelExportTitle { get { return "Parameterfilter nach Excel exportieren"; } }
-        internal static string XcelImportTitle { get { return "Parameterfilter aus Excel importieren"; } }
+        internal static string FilterNotDeletable { get { return "Der Standardfilter kann nicht gelöscht werden."; } }
+        internal static string ExcelExportFilter { get { return "Excel-Arbeitsmappe (*.xlsx)|*.xlsx"; } }
+        internal static string ExcelExportTitle { get { return "Parameterfilter nach Excel exportieren"; } }
+        internal static string ExcelImportTitle { get { return "Parameterfilter aus Excel importieren"; } }
         internal static string MasterFilterName { get { return "Parameterfilter"; } }
         internal static string TemplateFilterName { get { return "Standard"; } }
         internal static string TColname { get { return "Parametername"; } }

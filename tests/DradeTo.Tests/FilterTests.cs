@@ -14,7 +14,7 @@ namespace DradeTo.Tests
         {
             Umgebung.Feld<Button>(f, "btnSavePFaddNew").PerformClick();
             Umgebung.Feld<TextBox>(f, "tbxAdNewPFName").Text = name;
-            Umgebung.Feld<Button>(f, "pbPFAdd01").PerformClick();
+            Umgebung.Feld<Button>(f, "btnAdNewPFSave").PerformClick();
             foreach (string p in parameter)
             {
                 Umgebung.Feld<ListBox>(f, "lbxParameter").SelectedItem = p;
