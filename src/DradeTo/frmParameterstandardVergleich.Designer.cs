@@ -309,7 +309,7 @@ partial class frmParameterstandardVergleich
         this.Style.MdiChild.IconHorizontalAlignment = System.Windows.Forms.HorizontalAlignment.Center;
         this.Style.MdiChild.IconVerticalAlignment = System.Windows.Forms.VisualStyles.VerticalAlignment.Center;
         this.Text = StringResources.Lookup(35694);
-        this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Controls_FormClosing);
+        this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmParameterstandardVergleich_FormClosing);
         this.Load += new System.EventHandler(this.frmParameterstandardVergleich_Load);
         ((System.ComponentModel.ISupportInitialize)(this.picInfo)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.dgvAbweichungenUebersicht)).EndInit();

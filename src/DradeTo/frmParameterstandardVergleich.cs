@@ -12,7 +12,7 @@ public partial class frmParameterstandardVergleich : Syncfusion.WinForms.Control
 {
     #region Deklarationen
     private PartDocument oPartDoc;  // Inventor teile Dokument
-    private DialogResult btn;
+    private DialogResult ergebnis;
 
     [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "SetWindowLong")]
     public static extern IntPtr SetWindowLong(IntPtr hWnd, int nIndex, int dwNewLong);
@@ -38,9 +38,9 @@ public partial class frmParameterstandardVergleich : Syncfusion.WinForms.Control
 
     private void frmParameterstandardVergleich_Load(object sender, EventArgs e)
     {
-        Point Pointtest;
-        bool LocationSet;
-        Screen[] SecondaryMonitor;
+        Point position;
+        bool positionGefunden;
+        Screen[] bildschirme;
         int i;
         Rectangle WorkingArea;
 
@@ -48,26 +48,26 @@ public partial class frmParameterstandardVergleich : Syncfusion.WinForms.Control
         // auf welchem Monitor soll das erscheinen?
         Inventor.Application invApp = (Inventor.Application)oPartDoc.Parent;
 
-        Pointtest = DradeTo.Properties.Settings.Default.LetztePosVergleich;
-        if (!Pointtest.IsEmpty)
+        position = DradeTo.Properties.Settings.Default.LetztePosVergleich;
+        if (!position.IsEmpty)
         {
-            LocationSet = false;
-            SecondaryMonitor = Screen.AllScreens;
-            for (i = 0; i < SecondaryMonitor.Length; i++)
+            positionGefunden = false;
+            bildschirme = Screen.AllScreens;
+            for (i = 0; i < bildschirme.Length; i++)
             {
-                WorkingArea = SecondaryMonitor[i].WorkingArea;
-                if (WorkingArea.Contains(Pointtest))
+                WorkingArea = bildschirme[i].WorkingArea;
+                if (WorkingArea.Contains(position))
                 {
-                    LocationSet = true;
+                    positionGefunden = true;
                     break;
                 }
             }
-            if (!LocationSet)
+            if (!positionGefunden)
             {
                 // versetzt zum Inventor-Fenster
-                Pointtest = new Point(invApp.Left + 100, invApp.Top + 100);
+                position = new Point(invApp.Left + 100, invApp.Top + 100);
             }
-            this.Location = Pointtest;
+            this.Location = position;
         }
 
         if (!Properties.Settings.Default.LetzteSizeVergleich.IsEmpty)
@@ -101,9 +101,9 @@ public partial class frmParameterstandardVergleich : Syncfusion.WinForms.Control
             {
                 param = oParams[item.Name];
                 // Darstellung passend zum Typ (z.B. kommasetzung)
-                if (param.Value is Double)
+                if (param.Value is double wert)
                 {
-                    DatenListe[2] = unitDefinition.GetPreciseStringFromValue((double)param.Value, param.Units);
+                    DatenListe[2] = unitDefinition.GetPreciseStringFromValue(wert, param.Units);
                 }
                 else
                 {
@@ -114,18 +114,17 @@ public partial class frmParameterstandardVergleich : Syncfusion.WinForms.Control
             //
             // wir müssen den Vorgabewert in eine Stringdarstellung wandeln!
             //
-            if (item.Vorgabewert is double)
+            if (item.Vorgabewert is double vorgabewert)
             {
-                Double Wert = (double)item.Vorgabewert; // castet real unterstützt unitDefinition
-                DatenListe[3] = unitDefinition.GetPreciseStringFromValue(Wert, item.Einheit);
+                DatenListe[3] = unitDefinition.GetPreciseStringFromValue(vorgabewert, item.Einheit);
             }
             else if (!item.IstNeu && Boolean.TryParse(item.Vorgabewert.ToString(), out bool Ergebnis))
             {
                 DatenListe[3] = Ergebnis.ToString();    // true oder false
             }
-            else if (item.Vorgabewert is string)
+            else if (item.Vorgabewert is string text)
             {
-                DatenListe[3] = (string)(item.Vorgabewert);
+                DatenListe[3] = text;
             }
             else if (item.Vorgabewert is bool)
             {
@@ -171,7 +170,7 @@ public partial class frmParameterstandardVergleich : Syncfusion.WinForms.Control
 
         // es können Änderungen am DatagridView stattgefunden haben, die wir nun
         // auf die Vorgabeliste abbilden
-        if (btn == DialogResult.OK)
+        if (ergebnis == DialogResult.OK)
         {
             for (int i = 0; i < dgvAbweichungenUebersicht.Rows.Count; i++)
             {
@@ -188,25 +187,25 @@ public partial class frmParameterstandardVergleich : Syncfusion.WinForms.Control
                     .Split('|');
             }
         }
-        return btn;
+        return ergebnis;
     }
 
     private void btnKorrigieren_Click(object sender, EventArgs e)
     {
-        btn = DialogResult.OK;
+        ergebnis = DialogResult.OK;
         Close();
     }
 
     private void btnAbbrechen_Click(object sender, EventArgs e)
     {
-        btn = DialogResult.Cancel;
+        ergebnis = DialogResult.Cancel;
         Close();
     }
 
     #endregion Trigger
     #region Selbstdefiniert
 
-    private void Controls_FormClosing(object sender, FormClosingEventArgs e)
+    private void frmParameterstandardVergleich_FormClosing(object sender, FormClosingEventArgs e)
     {
         Properties.Settings.Default.LetztePosVergleich = this.Location;
         Properties.Settings.Default.LetzteSizeVergleich = this.Size;
