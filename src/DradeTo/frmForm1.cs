@@ -47,8 +47,8 @@ namespace DradeTo
         int counterColumn = 1;
 
         private System.ComponentModel.IContainer components;
-        private System.Windows.Forms.ComboBox comboBox1;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.ComboBox cbxDateien;
+        private System.Windows.Forms.Button btnAktualisieren;
         private System.Windows.Forms.ToolTip toolTip1;
         private System.Windows.Forms.SplitContainer splitContainer1;
         private System.Windows.Forms.Button btnÄnderungenÜbernehmen;
@@ -75,9 +75,9 @@ namespace DradeTo
         private System.Windows.Forms.DataGridViewTextBoxColumn colTerm;
         private System.Windows.Forms.FlowLayoutPanel flpButtons;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
-        private System.Windows.Forms.CheckBox checkBox2;
+        private System.Windows.Forms.CheckBox chkFilter;
         private System.Windows.Forms.ComboBox cbxFilter;
-        private System.Windows.Forms.Button RdiAbhängig;
+        private System.Windows.Forms.Button btnFilterKonfig;
 
         public FrmForm1(Inventor.Application _inventorApp)
         {
@@ -294,18 +294,18 @@ namespace DradeTo
 
             if ((m_doc != null) && !btnÄnderungenÜbernehmen.Enabled && !aktuellesDokSichern)
             {
-                comboBox1.Items.Clear();
+                cbxDateien.Items.Clear();
                 parameterGrid.Rows.Clear();
 
-                button1.Enabled = false;
+                btnAktualisieren.Enabled = false;
 
                 SelectSet aSelekt = m_doc.SelectSet;
 
                 if ((m_doc.DocumentType == DocumentTypeEnum.kPartDocumentObject) || (aSelekt.Count > 0))
                 {
-                    button1.Enabled = true;
+                    btnAktualisieren.Enabled = true;
 
-                    bool button1aktiv = false;
+                    bool einzelnesBauteilGewählt = false;
 
                     if (m_doc.DocumentType == DocumentTypeEnum.kAssemblyDocumentObject)
                     {
@@ -315,13 +315,13 @@ namespace DradeTo
                             {
                                 if (((ComponentOccurrence)aSelekt[1]).DefinitionDocumentType == DocumentTypeEnum.kPartDocumentObject)
                                 {
-                                    button1aktiv = true;
+                                    einzelnesBauteilGewählt = true;
                                 }
                             }
                         }
                     }
 
-                    if (button1aktiv)
+                    if (einzelnesBauteilGewählt)
                     {
                         if (Properties.Settings.Default.NichtVorhandeneNeuAnlegen)
                         {
@@ -349,7 +349,7 @@ namespace DradeTo
             {
                 if (!speichernUnterDialog)
                 {
-                    comboBox1.Items.Clear();
+                    cbxDateien.Items.Clear();
                     parameterGrid.Rows.Clear();
                     btnParameterstandard.Enabled = false;
                     btnParameterstandard.Image = Properties.Resources.BitmapResource8;
@@ -362,7 +362,7 @@ namespace DradeTo
             HandlingCode = HandlingCodeEnum.kEventNotHandled;
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnAktualisieren_Click(object sender, EventArgs e)
         {
             comboRefresh();
         }
@@ -521,9 +521,9 @@ namespace DradeTo
 
             btnParameterstandard.Enabled = Properties.Settings.Default.ParameterStandardVerwenden;
 
-            if (comboBox1.Items.Count > 0)
+            if (cbxDateien.Items.Count > 0)
             {
-                if (this.comboBox1.SelectedItem.ToString() == anzeigeVerschiedenesBauteil)
+                if (this.cbxDateien.SelectedItem.ToString() == anzeigeVerschiedenesBauteil)
                 {
                     btnParameterstandard.Enabled = false;
                 }
@@ -550,7 +550,7 @@ namespace DradeTo
 
                 if ((paramStandard != null) && (Properties.Settings.Default.StandardAutomatischPrüfen))
                 {
-                    bool brigePrüfungOkay = true;
+                    bool allePrüfungenOkay = true;
 
                     if ((dateiListe?.Count == 0) && (this.m_inventorApplication.ActiveDocumentType == DocumentTypeEnum.kPartDocumentObject))
                     {
@@ -581,12 +581,12 @@ namespace DradeTo
 
                             if (!(paramStandard.OK))
                             {
-                                brigePrüfungOkay = false;
+                                allePrüfungenOkay = false;
                             }
                         }
                     }
 
-                    if (brigePrüfungOkay)
+                    if (allePrüfungenOkay)
                     {
                         this.btnParameterstandard.Image = Properties.Resources.BitmapResource9;
                         return;
@@ -602,9 +602,9 @@ namespace DradeTo
         /// </summary>
         private void comboFüllen()
         {
-            comboBox1.Items.Clear();
+            cbxDateien.Items.Clear();
 
-            comboBox1.DropDownWidth = comboBox1.Width;
+            cbxDateien.DropDownWidth = cbxDateien.Width;
 
             if (dateiListe != null)
             {
@@ -612,15 +612,15 @@ namespace DradeTo
                 {
                     if (Properties.Settings.Default.DateinameInListeZeigen && (!string.IsNullOrEmpty(e.Dateiname)))
                     {
-                        comboBox1.Items.Add(e.Dateiname);
+                        cbxDateien.Items.Add(e.Dateiname);
 
-                        comboBox1.DropDownWidth = Math.Max(comboBox1.DropDownWidth, TextRenderer.MeasureText(e.Dateiname, comboBox1.Font).Width + SystemInformation.VerticalScrollBarWidth);
+                        cbxDateien.DropDownWidth = Math.Max(cbxDateien.DropDownWidth, TextRenderer.MeasureText(e.Dateiname, cbxDateien.Font).Width + SystemInformation.VerticalScrollBarWidth);
                     }
                     else
                     {
-                        comboBox1.Items.Add(e.Browsername);
+                        cbxDateien.Items.Add(e.Browsername);
 
-                        comboBox1.DropDownWidth = Math.Max(comboBox1.DropDownWidth, TextRenderer.MeasureText(e.Browsername, comboBox1.Font).Width + SystemInformation.VerticalScrollBarWidth);
+                        cbxDateien.DropDownWidth = Math.Max(cbxDateien.DropDownWidth, TextRenderer.MeasureText(e.Browsername, cbxDateien.Font).Width + SystemInformation.VerticalScrollBarWidth);
                     }
                 }
 
@@ -628,9 +628,9 @@ namespace DradeTo
                 {
                     SelectSetBackup start = new SelectSetBackup(m_inventorApplication);
 
-                    this.comboBox1.Items.Insert(0, anzeigeVerschiedenesBauteil);
+                    this.cbxDateien.Items.Insert(0, anzeigeVerschiedenesBauteil);
 
-                    comboBox1.SelectedItem = anzeigeVerschiedenesBauteil;
+                    cbxDateien.SelectedItem = anzeigeVerschiedenesBauteil;
 
                     this.aktuellesDokSichern = true;
 
@@ -640,9 +640,9 @@ namespace DradeTo
                 }
                 else
                 {
-                    if (comboBox1.Items.Count > 0)
+                    if (cbxDateien.Items.Count > 0)
                     {
-                        comboBox1.SelectedIndex = 0;
+                        cbxDateien.SelectedIndex = 0;
                     }
                 }
             }
@@ -757,11 +757,11 @@ namespace DradeTo
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void cbxDateien_SelectedIndexChanged(object sender, EventArgs e)
         {
             PartDocument partDoc = null;
 
-            toolTip1.SetToolTip(this.comboBox1, this.comboBox1.Text);
+            toolTip1.SetToolTip(this.cbxDateien, this.cbxDateien.Text);
 
             parameterGrid.Rows.Clear();
 
@@ -787,9 +787,9 @@ namespace DradeTo
                 }
             }
 
-            if ((string)comboBox1.SelectedItem == anzeigeVerschiedenesBauteil)
+            if ((string)cbxDateien.SelectedItem == anzeigeVerschiedenesBauteil)
             {
-                bool bridgeStandard = true;
+                bool alleImStandard = true;
 
                 foreach (Listeneintrag eintrag in dateiListe)
                 {
@@ -814,7 +814,7 @@ namespace DradeTo
 
                                 if (paramStandard.OK == false)
                                 {
-                                    bridgeStandard = false;
+                                    alleImStandard = false;
                                 }
                             }
                         }
@@ -823,7 +823,7 @@ namespace DradeTo
                     }
                 }
 
-                if (bridgeStandard)
+                if (alleImStandard)
                 {
                     this.btnParameterstandard.Image = Properties.Resources.BitmapResource9;
                 }
@@ -837,11 +837,11 @@ namespace DradeTo
                 string dateiname;
                 if (!Properties.Settings.Default.DateinameInListeZeigen)
                 {
-                    dateiname = dateiListe.DateinameVonBrowsername((string)comboBox1.SelectedItem);
+                    dateiname = dateiListe.DateinameVonBrowsername((string)cbxDateien.SelectedItem);
                 }
                 else
                 {
-                    dateiname = (string)comboBox1.SelectedItem;
+                    dateiname = (string)cbxDateien.SelectedItem;
                 }
 
                 Listeneintrag dateieintrag = new Listeneintrag();
@@ -983,7 +983,7 @@ namespace DradeTo
 
             foreach (Inventor.Parameter inventorParameter in targetparams)
             {
-                if (checkBox2.Checked)
+                if (chkFilter.Checked)
                 {
                     if (!(filterParameter.Contains(inventorParameter.Name)))
                     {
@@ -1647,7 +1647,7 @@ namespace DradeTo
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void Button10_Click(object sender, EventArgs e)
+        private void menuItemUngenutzte_Click(object sender, EventArgs e)
         {
             if (!(Properties.Settings.Default.UngenutzteEinfärben))
             {
@@ -1767,7 +1767,7 @@ namespace DradeTo
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void Button14_Click(object sender, EventArgs e)
+        private void menuItemVerwendete_Click(object sender, EventArgs e)
         {
             if (exemplareEinfärbenListe == null)
             {
@@ -1866,7 +1866,7 @@ namespace DradeTo
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void Button15_Click(object sender, EventArgs e)
+        private void menuItemVerschiedene_Click(object sender, EventArgs e)
         {
             if (exemplareEinfärbenListe == null)
             {
@@ -1962,7 +1962,7 @@ namespace DradeTo
         /// <summary>
         /// übernimmt den Wert aus dem Parameterstandard in die gewählte Zeile
         /// </summary>
-        private void Button13_Click(object sender, EventArgs e)
+        private void menuItemStandardwert_Click(object sender, EventArgs e)
         {
             if (this.parameterGrid.SelectedCells.Count == 1)
             {
@@ -2025,7 +2025,7 @@ namespace DradeTo
 
             bool geändert = false;
 
-            if ((string)comboBox1.SelectedItem == anzeigeVerschiedenesBauteil)
+            if ((string)cbxDateien.SelectedItem == anzeigeVerschiedenesBauteil)
             {
                 Inventor.ProgressBar progressbar = m_inventorApplication.CreateProgressBar(false, dateiListe.Count + 1, StringResources.Lookup(38224), false, 0);
 
@@ -2108,11 +2108,11 @@ namespace DradeTo
 
                     if (!Properties.Settings.Default.DateinameInListeZeigen)
                     {
-                        dateiname = dateiListe.DateinameVonBrowsername((string)comboBox1.SelectedItem);
+                        dateiname = dateiListe.DateinameVonBrowsername((string)cbxDateien.SelectedItem);
                     }
                     else
                     {
-                        dateiname = (string)comboBox1.SelectedItem;
+                        dateiname = (string)cbxDateien.SelectedItem;
                     }
 
                     dokument = m_inventorApplication.Documents.get_ItemByName(dateiname);
@@ -2238,7 +2238,7 @@ namespace DradeTo
         /// </summary>
         private void btnÄnderungenVerwerfen_Click(object sender, EventArgs e)
         {
-            comboBox1.Items.Clear();
+            cbxDateien.Items.Clear();
 
             parameterGrid.Rows.Clear();
 
@@ -2699,7 +2699,7 @@ namespace DradeTo
             }
         }
 
-        private void Button8_Click(object sender, EventArgs e)
+        private void btnHervorhebungLöschen_Click(object sender, EventArgs e)
         {
             hilight?.Clear();
             btnHervorhebungLöschen.Enabled = false;
@@ -2724,12 +2724,12 @@ namespace DradeTo
                 return;
             }
 
-            if (System.IO.File.Exists(pfadStandard) && ((string)comboBox1.SelectedItem != anzeigeVerschiedenesBauteil))
+            if (System.IO.File.Exists(pfadStandard) && ((string)cbxDateien.SelectedItem != anzeigeVerschiedenesBauteil))
             {
                 Inventor.Document doc;
                 bool dokumentGefunden = true;
 
-                if (comboBox1.Items.Count == 0)
+                if (cbxDateien.Items.Count == 0)
                 {
                     doc = m_inventorApplication.ActiveDocument;
                 }
@@ -2739,11 +2739,11 @@ namespace DradeTo
 
                     if (!Properties.Settings.Default.DateinameInListeZeigen)
                     {
-                        dateiname = dateiListe.DateinameVonBrowsername((string)comboBox1.SelectedItem);
+                        dateiname = dateiListe.DateinameVonBrowsername((string)cbxDateien.SelectedItem);
                     }
                     else
                     {
-                        dateiname = (string)comboBox1.SelectedItem;
+                        dateiname = (string)cbxDateien.SelectedItem;
                     }
 
                     doc = m_inventorApplication.Documents.get_ItemByName(dateiname);
@@ -2830,7 +2830,7 @@ namespace DradeTo
             }
         }
 
-        private void splitContainer1_Panel2_Resize(object sender, EventArgs e)
+        private void frmForm1_Resize(object sender, EventArgs e)
         {
             int abstand = splitContainer1.Height - splitContainer1.Panel2MinSize - splitContainer1.SplitterWidth;
 
@@ -2849,7 +2849,7 @@ namespace DradeTo
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void Button18_Click(object sender, EventArgs e)
+        private void btnSettings_Click(object sender, EventArgs e)
         {
             btnHervorhebungLöschen.PerformClick();
 
@@ -2865,7 +2865,7 @@ namespace DradeTo
 
             frmParameterBrowserKonfig frm = new frmParameterBrowserKonfig(m_inventorApplication, paramStandard);
 
-            frm.FormClosing += Frm_FormClosing;
+            frm.FormClosing += frmParameterBrowserKonfig_FormClosing;
             frm.ShowDialog();
         }
 
@@ -2874,7 +2874,7 @@ namespace DradeTo
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void Frm_FormClosing(object sender, FormClosingEventArgs e)
+        private void frmParameterBrowserKonfig_FormClosing(object sender, FormClosingEventArgs e)
         {
             bool skizzeImBauteil = false;
 
@@ -2889,8 +2889,6 @@ namespace DradeTo
                 if (sketch.Parent is PartComponentDefinition)
                 {
                     skizzeImBauteil = true;
-
-                    PartDocument skizzenDokument = (PartDocument)((PartComponentDefinition)sketch.Parent).Document;
                 }
             }
 
@@ -2927,8 +2925,6 @@ namespace DradeTo
 
         private void parameterGrid_ColumnWidthChanged(Object sender, DataGridViewColumnEventArgs e)
         {
-            int tempVar = this.counterColumn;
-            int cols = this.parameterGrid.Columns.Count;
             this.counterColumn = this.counterColumn + 1;
         }
 
@@ -2954,17 +2950,17 @@ namespace DradeTo
         /// <summary>
         /// öffnet die Konfiguration der Parameterfilter
         /// </summary>
-        private void RdiAbhängig_Click(object sender, EventArgs e)
+        private void btnFilterKonfig_Click(object sender, EventArgs e)
         {
             string dateiname;
 
             if (!Properties.Settings.Default.DateinameInListeZeigen)
             {
-                dateiname = dateiListe.DateinameVonBrowsername((string)comboBox1.SelectedItem);
+                dateiname = dateiListe.DateinameVonBrowsername((string)cbxDateien.SelectedItem);
             }
             else
             {
-                dateiname = (string)comboBox1.SelectedItem;
+                dateiname = (string)cbxDateien.SelectedItem;
             }
 
             try
@@ -3039,15 +3035,15 @@ namespace DradeTo
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
-            this.comboBox1 = new System.Windows.Forms.ComboBox();
+            this.cbxDateien = new System.Windows.Forms.ComboBox();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
-            this.RdiAbhängig = new System.Windows.Forms.Button();
+            this.btnFilterKonfig = new System.Windows.Forms.Button();
             this.btnSettings = new System.Windows.Forms.Button();
             this.btnHervorhebungLöschen = new System.Windows.Forms.Button();
             this.btnÄnderungenVerwerfen = new System.Windows.Forms.Button();
             this.btnÄnderungenÜbernehmen = new System.Windows.Forms.Button();
             this.btnParameterstandard = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btnAktualisieren = new System.Windows.Forms.Button();
             this.parameterGrid = new System.Windows.Forms.DataGridView();
             this.Spalte1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Spalte2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -3061,7 +3057,7 @@ namespace DradeTo
             this.menuItemStandardwert = new System.Windows.Forms.ToolStripMenuItem();
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
-            this.checkBox2 = new System.Windows.Forms.CheckBox();
+            this.chkFilter = new System.Windows.Forms.CheckBox();
             this.cbxFilter = new System.Windows.Forms.ComboBox();
             this.flpButtons = new System.Windows.Forms.FlowLayoutPanel();
             this.clrSelect = new System.Windows.Forms.ColorDialog();
@@ -3080,37 +3076,37 @@ namespace DradeTo
             this.flpButtons.SuspendLayout();
             this.SuspendLayout();
             // 
-            // comboBox1
+            // cbxDateien
             // 
-            this.comboBox1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            this.cbxDateien.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.tableLayoutPanel1.SetColumnSpan(this.comboBox1, 3);
-            this.comboBox1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBox1.FormattingEnabled = true;
-            this.comboBox1.Location = new System.Drawing.Point(3, 3);
-            this.comboBox1.Name = "cbo1";
-            this.comboBox1.Size = new System.Drawing.Size(288, 21);
-            this.comboBox1.Sorted = true;
-            this.comboBox1.TabIndex = 0;
-            this.comboBox1.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
+            this.tableLayoutPanel1.SetColumnSpan(this.cbxDateien, 3);
+            this.cbxDateien.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbxDateien.FormattingEnabled = true;
+            this.cbxDateien.Location = new System.Drawing.Point(3, 3);
+            this.cbxDateien.Name = "cbxDateien";
+            this.cbxDateien.Size = new System.Drawing.Size(288, 21);
+            this.cbxDateien.Sorted = true;
+            this.cbxDateien.TabIndex = 0;
+            this.cbxDateien.SelectedIndexChanged += new System.EventHandler(this.cbxDateien_SelectedIndexChanged);
             // 
-            // RdiAbhängig
+            // btnFilterKonfig
             // 
-            this.RdiAbhängig.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.RdiAbhängig.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
-            this.RdiAbhängig.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(153)))), ((int)(((byte)(255)))));
-            this.RdiAbhängig.FlatAppearance.BorderSize = 0;
-            this.RdiAbhängig.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(174)))), ((int)(((byte)(210)))), ((int)(((byte)(251)))));
-            this.RdiAbhängig.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(221)))), ((int)(((byte)(252)))));
-            this.RdiAbhängig.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.RdiAbhängig.Image = global::DradeTo.Properties.Resources.BitmapResource19;
-            this.RdiAbhängig.Location = new System.Drawing.Point(267, 29);
-            this.RdiAbhängig.Name = "RdiAbhängig";
-            this.RdiAbhängig.Size = new System.Drawing.Size(24, 20);
-            this.RdiAbhängig.TabIndex = 7;
-            this.toolTip1.SetToolTip(this.RdiAbhängig, "Abhängigkeiten an Excel-Tabelle in Standard-Datei übertragen");
-            this.RdiAbhängig.UseVisualStyleBackColor = true;
-            this.RdiAbhängig.Click += new System.EventHandler(this.RdiAbhängig_Click);
+            this.btnFilterKonfig.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnFilterKonfig.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+            this.btnFilterKonfig.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(153)))), ((int)(((byte)(255)))));
+            this.btnFilterKonfig.FlatAppearance.BorderSize = 0;
+            this.btnFilterKonfig.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(174)))), ((int)(((byte)(210)))), ((int)(((byte)(251)))));
+            this.btnFilterKonfig.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(221)))), ((int)(((byte)(252)))));
+            this.btnFilterKonfig.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnFilterKonfig.Image = global::DradeTo.Properties.Resources.BitmapResource19;
+            this.btnFilterKonfig.Location = new System.Drawing.Point(267, 29);
+            this.btnFilterKonfig.Name = "btnFilterKonfig";
+            this.btnFilterKonfig.Size = new System.Drawing.Size(24, 20);
+            this.btnFilterKonfig.TabIndex = 7;
+            this.toolTip1.SetToolTip(this.btnFilterKonfig, "Abhängigkeiten an Excel-Tabelle in Standard-Datei übertragen");
+            this.btnFilterKonfig.UseVisualStyleBackColor = true;
+            this.btnFilterKonfig.Click += new System.EventHandler(this.btnFilterKonfig_Click);
             // 
             // btnSettings
             // 
@@ -3128,7 +3124,7 @@ namespace DradeTo
             this.btnSettings.TabIndex = 5;
             this.toolTip1.SetToolTip(this.btnSettings, StringResources.Lookup(42342));
             this.btnSettings.UseVisualStyleBackColor = true;
-            this.btnSettings.Click += new System.EventHandler(this.Button18_Click);
+            this.btnSettings.Click += new System.EventHandler(this.btnSettings_Click);
             this.btnSettings.LostFocus += new System.EventHandler(this.Button_LostFocus);
             this.btnSettings.MouseEnter += new System.EventHandler(this.Button_MouseEnter);
             this.btnSettings.MouseLeave += new System.EventHandler(this.Button_LostFocus);
@@ -3149,7 +3145,7 @@ namespace DradeTo
             this.btnHervorhebungLöschen.TabIndex = 4;
             this.toolTip1.SetToolTip(this.btnHervorhebungLöschen, StringResources.Lookup(43585));
             this.btnHervorhebungLöschen.UseVisualStyleBackColor = true;
-            this.btnHervorhebungLöschen.Click += new System.EventHandler(this.Button8_Click);
+            this.btnHervorhebungLöschen.Click += new System.EventHandler(this.btnHervorhebungLöschen_Click);
             this.btnHervorhebungLöschen.LostFocus += new System.EventHandler(this.Button_LostFocus);
             this.btnHervorhebungLöschen.MouseEnter += new System.EventHandler(this.Button_MouseEnter);
             this.btnHervorhebungLöschen.MouseLeave += new System.EventHandler(this.Button_LostFocus);
@@ -3216,24 +3212,24 @@ namespace DradeTo
             this.btnParameterstandard.MouseEnter += new System.EventHandler(this.Button_MouseEnter);
             this.btnParameterstandard.MouseLeave += new System.EventHandler(this.Button_LostFocus);
             // 
-            // button1
+            // btnAktualisieren
             // 
-            this.button1.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(153)))), ((int)(((byte)(255)))));
-            this.button1.FlatAppearance.BorderSize = 0;
-            this.button1.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(174)))), ((int)(((byte)(210)))), ((int)(((byte)(251)))));
-            this.button1.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(221)))), ((int)(((byte)(252)))));
-            this.button1.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.button1.Image = global::DradeTo.Properties.Resources.BitmapResource1;
-            this.button1.Location = new System.Drawing.Point(3, 2);
-            this.button1.Name = StringResources.Lookup(44430);
-            this.button1.Size = new System.Drawing.Size(24, 24);
-            this.button1.TabIndex = 0;
-            this.toolTip1.SetToolTip(this.button1, StringResources.Lookup(44372));
-            this.button1.UseVisualStyleBackColor = false;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
-            this.button1.LostFocus += new System.EventHandler(this.Button_LostFocus);
-            this.button1.MouseEnter += new System.EventHandler(this.Button_MouseEnter);
-            this.button1.MouseLeave += new System.EventHandler(this.Button_LostFocus);
+            this.btnAktualisieren.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(153)))), ((int)(((byte)(255)))));
+            this.btnAktualisieren.FlatAppearance.BorderSize = 0;
+            this.btnAktualisieren.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(174)))), ((int)(((byte)(210)))), ((int)(((byte)(251)))));
+            this.btnAktualisieren.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(221)))), ((int)(((byte)(252)))));
+            this.btnAktualisieren.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnAktualisieren.Image = global::DradeTo.Properties.Resources.BitmapResource1;
+            this.btnAktualisieren.Location = new System.Drawing.Point(3, 2);
+            this.btnAktualisieren.Name = StringResources.Lookup(44430);
+            this.btnAktualisieren.Size = new System.Drawing.Size(24, 24);
+            this.btnAktualisieren.TabIndex = 0;
+            this.toolTip1.SetToolTip(this.btnAktualisieren, StringResources.Lookup(44372));
+            this.btnAktualisieren.UseVisualStyleBackColor = false;
+            this.btnAktualisieren.Click += new System.EventHandler(this.btnAktualisieren_Click);
+            this.btnAktualisieren.LostFocus += new System.EventHandler(this.Button_LostFocus);
+            this.btnAktualisieren.MouseEnter += new System.EventHandler(this.Button_MouseEnter);
+            this.btnAktualisieren.MouseLeave += new System.EventHandler(this.Button_LostFocus);
             // 
             // parameterGrid
             // 
@@ -3323,28 +3319,28 @@ namespace DradeTo
             this.menuItemUngenutzte.Name = StringResources.Lookup(43404);
             this.menuItemUngenutzte.Size = new System.Drawing.Size(344, 22);
             this.menuItemUngenutzte.Text = StringResources.Lookup(43959);
-            this.menuItemUngenutzte.Click += new System.EventHandler(this.Button10_Click);
+            this.menuItemUngenutzte.Click += new System.EventHandler(this.menuItemUngenutzte_Click);
             // 
             // menuItemVerwendete
             // 
             this.menuItemVerwendete.Name = StringResources.Lookup(43845);
             this.menuItemVerwendete.Size = new System.Drawing.Size(344, 22);
             this.menuItemVerwendete.Text = StringResources.Lookup(43807);
-            this.menuItemVerwendete.Click += new System.EventHandler(this.Button14_Click);
+            this.menuItemVerwendete.Click += new System.EventHandler(this.menuItemVerwendete_Click);
             // 
             // menuItemVerschiedene
             // 
             this.menuItemVerschiedene.Name = StringResources.Lookup(43821);
             this.menuItemVerschiedene.Size = new System.Drawing.Size(344, 22);
             this.menuItemVerschiedene.Text = StringResources.Lookup(43721);
-            this.menuItemVerschiedene.Click += new System.EventHandler(this.Button15_Click);
+            this.menuItemVerschiedene.Click += new System.EventHandler(this.menuItemVerschiedene_Click);
             // 
             // menuItemStandardwert
             // 
             this.menuItemStandardwert.Name = StringResources.Lookup(43674);
             this.menuItemStandardwert.Size = new System.Drawing.Size(344, 22);
             this.menuItemStandardwert.Text = StringResources.Lookup(43711);
-            this.menuItemStandardwert.Click += new System.EventHandler(this.Button13_Click);
+            this.menuItemStandardwert.Click += new System.EventHandler(this.menuItemStandardwert_Click);
             // 
             // splitContainer1
             // 
@@ -3365,7 +3361,7 @@ namespace DradeTo
             this.splitContainer1.Panel2.BackColor = System.Drawing.SystemColors.Window;
             this.splitContainer1.Panel2.Controls.Add(this.flpButtons);
             this.splitContainer1.Panel2.Controls.Add(this.btnParameterstandard);
-            this.splitContainer1.Panel2.Controls.Add(this.button1);
+            this.splitContainer1.Panel2.Controls.Add(this.btnAktualisieren);
             this.splitContainer1.Panel2.DoubleClick += new System.EventHandler(this.splitContainer1_Panel2_DoubleClick);
             this.splitContainer1.Panel2MinSize = 30;
             this.splitContainer1.Size = new System.Drawing.Size(294, 300);
@@ -3378,10 +3374,10 @@ namespace DradeTo
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-            this.tableLayoutPanel1.Controls.Add(this.RdiAbhängig, 2, 1);
-            this.tableLayoutPanel1.Controls.Add(this.checkBox2, 0, 1);
+            this.tableLayoutPanel1.Controls.Add(this.btnFilterKonfig, 2, 1);
+            this.tableLayoutPanel1.Controls.Add(this.chkFilter, 0, 1);
             this.tableLayoutPanel1.Controls.Add(this.parameterGrid, 0, 2);
-            this.tableLayoutPanel1.Controls.Add(this.comboBox1, 0, 0);
+            this.tableLayoutPanel1.Controls.Add(this.cbxDateien, 0, 0);
             this.tableLayoutPanel1.Controls.Add(this.cbxFilter, 1, 1);
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Location = new System.Drawing.Point(0, 0);
@@ -3393,19 +3389,19 @@ namespace DradeTo
             this.tableLayoutPanel1.Size = new System.Drawing.Size(294, 264);
             this.tableLayoutPanel1.TabIndex = 2;
             // 
-            // checkBox2
+            // chkFilter
             // 
-            this.checkBox2.Appearance = System.Windows.Forms.Appearance.Button;
-            this.checkBox2.AutoSize = true;
-            this.checkBox2.CheckAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.checkBox2.Image = global::DradeTo.Properties.Resources.BitmapResource22;
-            this.checkBox2.Location = new System.Drawing.Point(3, 29);
-            this.checkBox2.Margin = new System.Windows.Forms.Padding(3, 3, 0, 0);
-            this.checkBox2.Name = "checkBox2";
-            this.checkBox2.Size = new System.Drawing.Size(22, 22);
-            this.checkBox2.TabIndex = 0;
-            this.checkBox2.UseVisualStyleBackColor = true;
-            this.checkBox2.CheckedChanged += new System.EventHandler(this.FilterOptionCheckboxChanged);
+            this.chkFilter.Appearance = System.Windows.Forms.Appearance.Button;
+            this.chkFilter.AutoSize = true;
+            this.chkFilter.CheckAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.chkFilter.Image = global::DradeTo.Properties.Resources.BitmapResource22;
+            this.chkFilter.Location = new System.Drawing.Point(3, 29);
+            this.chkFilter.Margin = new System.Windows.Forms.Padding(3, 3, 0, 0);
+            this.chkFilter.Name = "chkFilter";
+            this.chkFilter.Size = new System.Drawing.Size(22, 22);
+            this.chkFilter.TabIndex = 0;
+            this.chkFilter.UseVisualStyleBackColor = true;
+            this.chkFilter.CheckedChanged += new System.EventHandler(this.FilterOptionCheckboxChanged);
             // 
             // cbxFilter
             // 
@@ -3493,7 +3489,7 @@ namespace DradeTo
             this.Text = "Parameterliste";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmForm1_FormClosing);
             this.Load += new System.EventHandler(this.frmForm1_Load);
-            this.Resize += new System.EventHandler(this.splitContainer1_Panel2_Resize);
+            this.Resize += new System.EventHandler(this.frmForm1_Resize);
             ((System.ComponentModel.ISupportInitialize)(this.parameterGrid)).EndInit();
             this.contextMenuStrip1.ResumeLayout(false);
             this.splitContainer1.Panel1.ResumeLayout(false);

@@ -36,14 +36,14 @@ namespace DradeTo.Tests
                     Umgebung.Feld<ComboBox>(f, "filterComboBox").SelectedItem = "Profil";
                     Umgebung.Feld<Button>(f, "btnOk").PerformClick();
                 });
-                u.Steuerelement<Button>("RdiAbhängig").PerformClick();
+                u.Steuerelement<Button>("btnFilterKonfig").PerformClick();
 
                 var gespeichert = new DataSet();
                 gespeichert.ReadXml(Configuration.ParamFilterDatei);
                 Assert.Equal(new[] { "Breite", "Hoehe" }, gespeichert.Tables["Profil"].Rows.Cast<DataRow>().Select(r => r[0]));
                 Assert.Equal(new[] { "Breite", "Hoehe" }, angezeigt);
                 Assert.Equal("Profil", u.Steuerelement<ComboBox>("cbxFilter").SelectedItem);
-                u.Steuerelement<CheckBox>("checkBox2").Checked = true;
+                u.Steuerelement<CheckBox>("chkFilter").Checked = true;
                 Assert.Equal(new[] { "Hoehe", "Breite" }, u.Parameternamen);
 
                 var neustart = InventorHost.Program.Starten(new string[0]);
@@ -58,7 +58,7 @@ namespace DradeTo.Tests
                     Umgebung.Feld<Button>(f, "btnSavePFRemove").PerformClick();
                     Umgebung.Feld<Button>(f, "btnOk").PerformClick();
                 });
-                u.Steuerelement<Button>("RdiAbhängig").PerformClick();
+                u.Steuerelement<Button>("btnFilterKonfig").PerformClick();
 
                 gespeichert = new DataSet();
                 gespeichert.ReadXml(Configuration.ParamFilterDatei);
@@ -72,7 +72,7 @@ namespace DradeTo.Tests
                     nachFehler = Umgebung.Feld<ComboBox>(f, "filterComboBox").Items.Cast<string>().ToArray();
                     Umgebung.Feld<Button>(f, "btnOk").PerformClick();
                 });
-                u.Steuerelement<Button>("RdiAbhängig").PerformClick();
+                u.Steuerelement<Button>("btnFilterKonfig").PerformClick();
                 Assert.Equal(new[] { "Standard" }, nachFehler);
             }
         }
@@ -106,7 +106,7 @@ namespace DradeTo.Tests
                     profil = ((DataTable)Umgebung.Feld<DataGridView>(f, "dgvParameter").DataSource).Rows.Cast<DataRow>().Select(r => (string)r[0]).ToArray();
                     f.Close();
                 });
-                u.Steuerelement<Button>("RdiAbhängig").PerformClick();
+                u.Steuerelement<Button>("btnFilterKonfig").PerformClick();
 
                 Assert.True(File.Exists(mappe));
                 Assert.Equal(new[] { "Standard", "Profil" }, filter);

@@ -18,7 +18,7 @@ namespace DradeTo.Tests
             {
                 u.Auswählen("Seitenteil:1", "Querstrebe:1");
 
-                var combo = u.Steuerelement<ComboBox>("comboBox1");
+                var combo = u.Steuerelement<ComboBox>("cbxDateien");
                 Assert.Equal("verschieden...", combo.SelectedItem);
                 Assert.Equal(3, combo.Items.Count);
                 Assert.Equal(Verschieden, u.Zeile("Breite").Cells[1].Value);

@@ -91,7 +91,7 @@ namespace DradeTo.Tests
                         Klicken(Umgebung.Feld<LinkLabel>(f, "lnkHilfe"));
                         f.Close();
                     });
-                    u.Steuerelement<Button>("RdiAbhängig").PerformClick();
+                    u.Steuerelement<Button>("btnFilterKonfig").PerformClick();
                 }
                 finally
                 {
