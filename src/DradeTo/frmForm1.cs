@@ -1902,7 +1902,7 @@ namespace DradeTo
 
                         try
                         {
-                            var __param = targetParams[paramname];
+                            Inventor.Parameter param = targetParams[paramname];
 
                             dl.Add(l);
                         }
@@ -1914,8 +1914,7 @@ namespace DradeTo
                 {}
             }
 
-            Inventor.ProgressBar progressbar;
-            progressbar = m_inventorApplication.CreateProgressBar(false, this.dateiListe.Count, "verwendete Bauteile, die sich unterscheiden, werden eingefärbt", false, 0);
+            Inventor.ProgressBar progressbar = m_inventorApplication.CreateProgressBar(false, this.dateiListe.Count, "verwendete Bauteile, die sich unterscheiden, werden eingefärbt", false, 0);
 
             hilight?.Clear();
             hilight = ((Inventor.Document)m_inventorApplication.ActiveDocument).CreateHighlightSet();
@@ -1976,23 +1975,17 @@ namespace DradeTo
                 {
                     if ((string)row.Cells[0].Value == parameter.Name)
                     {
-                        object wertObject = parameter.Vorgabewert;
-
-                        if (wertObject is double)
+                        if (parameter.Vorgabewert is double wert)
                         {
-                            double wert = (double)wertObject;
-
                             row.Cells[1].Value = uom.GetPreciseStringFromValue(wert, parameter.Einheit);
                         }
-                        else if (parameter.Vorgabewert is string)
+                        else if (parameter.Vorgabewert is string text)
                         {
-                            row.Cells[1].Value = (string)parameter.Vorgabewert;
+                            row.Cells[1].Value = text;
                         }
-                        else if (parameter.Vorgabewert is bool)
+                        else if (parameter.Vorgabewert is bool wahrheitswert)
                         {
-                            bool wert = (bool)parameter.Vorgabewert;
-
-                            row.Cells[1].Value = wert.ToString();
+                            row.Cells[1].Value = wahrheitswert.ToString();
                         }
                         break;
                     }
@@ -2551,7 +2544,7 @@ namespace DradeTo
                         if (relevanteDefinition.Occurrences.get_AllReferencedOccurrences(quellDokument).Count > 1)
                         {
                             //Ja ersetzt alle Exemplare, Nein nur das ausgewählte, Abbrechen beendet die Aktion
-                            DialogResult schilfSchlaufe = MessageBox.Show(this, "Es wurde ausgewählt, dass die geänderte Datei unter " +
+                            DialogResult antwort = MessageBox.Show(this, "Es wurde ausgewählt, dass die geänderte Datei unter " +
                             "einem anderen Namen abgespeichert werden soll, somit würden " +
                             "alle anderen Exemplare der Datei " + quellDokument.DisplayName + ", die in den Baugruppen " +
                             "verwendet werden, gelöscht und durch ein definiertes Exemplar ersetzt. \n" +
@@ -2560,7 +2553,7 @@ namespace DradeTo
 
                             exemplareEinfärbenListe.Clear();
 
-                            if (schilfSchlaufe == DialogResult.Cancel)
+                            if (antwort == DialogResult.Cancel)
                             {
                                 try
                                 {
@@ -2571,7 +2564,7 @@ namespace DradeTo
 
                                 return null;
                             }
-                            else if (schilfSchlaufe == DialogResult.Yes)
+                            else if (antwort == DialogResult.Yes)
                             {
                                 aCompOcc.Replace(filepath, true);
 
@@ -2586,7 +2579,7 @@ namespace DradeTo
                                     }
                                 }
                             }
-                            else if (schilfSchlaufe == DialogResult.No)
+                            else if (antwort == DialogResult.No)
                             {
                                 //nur das Exemplar, das für die Bearbeitung ausgewählt wurde
                                 aCompOcc.Replace(filepath, false);
@@ -2624,18 +2617,15 @@ namespace DradeTo
                 return abgespeicherteVariante;
             }
 
-            abgespeicherteVariante = null;
-
-            return abgespeicherteVariante;
+            return null;
         }
 
         private bool rebuildDoc(Inventor.Document doc)
         {
             bool aktualisiert = false;
 
-            if (doc is PartDocument)
+            if (doc is PartDocument pdoc)
             {
-                PartDocument pdoc = (PartDocument)doc;
 
                 try
                 {
@@ -2647,9 +2637,8 @@ namespace DradeTo
                     MessageBox.Show(this, StringResources.Lookup(37876), "Variante wurde erstellt", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 }
             }
-            else if (doc is AssemblyDocument)
+            else if (doc is AssemblyDocument adoc)
             {
-                AssemblyDocument adoc = (AssemblyDocument)doc;
 
                 try
                 {
@@ -2682,9 +2671,9 @@ namespace DradeTo
                     {
                         if (singleEntity.ReferencedFileDescriptor != null)
                         {
-                            string e = singleEntity.ReferencedFileDescriptor.FullFileName;
+                            string referenzDatei = singleEntity.ReferencedFileDescriptor.FullFileName;
 
-                            if (ausEindeutigendenBenennung(filename) == e)
+                            if (ausEindeutigendenBenennung(filename) == referenzDatei)
                             {
                                 hilight.AddItem(singleEntity);
 
