@@ -28,7 +28,7 @@ namespace DradeTo
         public Dateiliste dateiListe; //enthält für jede Datei die in der ParameterListe genutzten Parameter
         public List<ComponentOccurrence> exemplareEinfärbenListe; //enthält alle Unterbaugruppen und Bauteile, die eingefärbt werden können
 
-        private System.Drawing.Color m_ParameterNichtGenutzt = System.Drawing.Color.Gray; //Vorgabefarbe für abweichende Parameter
+        private System.Drawing.Color m_ParameterAbweichend = System.Drawing.Color.Gray; //Vorgabefarbe für abweichende Parameter
         const string anzeigeVerschiedenesBauteil = "verschieden...";
 
         System.Random zufallsZahl = new System.Random();
@@ -424,11 +424,11 @@ namespace DradeTo
 
                         if (aCompOcc.Definition is PartComponentDefinition)
                         {
-                            this.einzelbauteilListeVart(aCompOcc);
+                            this.einzelbauteilEintragen(aCompOcc);
                         }
                         else if (aCompOcc.Definition is AssemblyComponentDefinition)
                         {
-                            this.einzelbauteilListeVart(aCompOcc);
+                            this.einzelbauteilEintragen(aCompOcc);
 
                             if (!(Properties.Settings.Default.Einzelauswahl) && 
                                   Properties.Settings.Default.RekursivBeiMehrfachauswahl)
@@ -437,11 +437,11 @@ namespace DradeTo
                                 {
                                     if (subOcclevel1.Definition is PartComponentDefinition)
                                     {
-                                        this.einzelbauteilListeVart(subOcclevel1);
+                                        this.einzelbauteilEintragen(subOcclevel1);
                                     }
                                     else if (subOcclevel1.Definition is AssemblyComponentDefinition)
                                     {
-                                        this.alleBauteileInAssyVart(subOcclevel1);
+                                        this.alleBauteileInAssyEintragen(subOcclevel1);
                                     }
                                 }
                             }
@@ -455,11 +455,11 @@ namespace DradeTo
                             {
                                 if (assyOcc.Definition is PartComponentDefinition)
                                 {
-                                    this.einzelbauteilListeVart(assyOcc);
+                                    this.einzelbauteilEintragen(assyOcc);
                                 }
                                 else if (assyOcc.Definition is AssemblyComponentDefinition)
                                 {
-                                    this.alleBauteileInAssyVart(assyOcc);
+                                    this.alleBauteileInAssyEintragen(assyOcc);
                                 }
                             }
                         }
@@ -652,7 +652,7 @@ namespace DradeTo
         /// Auswertung für den Fall, dass eine Baugruppe als Auswahl vorliegt. Wird von der Prozedur comboRefresh genutzt
         /// </summary>
         /// <param name="oCompOcc">Exemplar, dessen Unterexemplare rekursiv genutzt werden sollen</param>
-        private void alleBauteileInAssyVart(ComponentOccurrence oCompOcc)
+        private void alleBauteileInAssyEintragen(ComponentOccurrence oCompOcc)
         {
             if (Properties.Settings.Default.RekursivBeiMehrfachauswahl)
             {
@@ -665,11 +665,11 @@ namespace DradeTo
 
                    if (singleEntity.Definition is PartComponentDefinition)
                    {
-                        this.einzelbauteilListeVart(singleEntity);
+                        this.einzelbauteilEintragen(singleEntity);
                    }
                    else if (singleEntity.Definition is AssemblyComponentDefinition)
                    {
-                       this.alleBauteileInAssyVart(singleEntity);
+                       this.alleBauteileInAssyEintragen(singleEntity);
                    }
                 }
             }
@@ -679,7 +679,7 @@ namespace DradeTo
         /// trägt die Datei des Exemplars in die Dateiliste ein, wenn sie dort noch nicht vorhanden ist
         /// </summary>
         /// <param name="aCompOcc">das untersuchte Exemplar</param>
-        private void einzelbauteilListeVart(ComponentOccurrence aCompOcc)
+        private void einzelbauteilEintragen(ComponentOccurrence aCompOcc)
         {
             if (aCompOcc.ReferencedFileDescriptor == null)
             {
@@ -1043,7 +1043,7 @@ namespace DradeTo
                         {
                             if (((bool)inventorParameter.Value).ToString().ToLower() != cell.Value.ToString())
                             {
-                                cell.Style.ForeColor = m_ParameterNichtGenutzt;
+                                cell.Style.ForeColor = m_ParameterAbweichend;
 
                                 cell.Value = "< nicht in allen Datein vorhanden >";
                                 cell.Tag = "< nicht in allen Datein vorhanden >";
@@ -1053,7 +1053,7 @@ namespace DradeTo
                         {
                             if (inventorParameter.Value.ToString() != cell.Value.ToString())
                             {
-                                cell.Style.ForeColor = m_ParameterNichtGenutzt;
+                                cell.Style.ForeColor = m_ParameterAbweichend;
 
                                 cell.Value = "< nicht in allen Datein vorhanden >";
                                 cell.Tag = "< nicht in allen Datein vorhanden >";
@@ -1139,7 +1139,7 @@ namespace DradeTo
 
                             if (expressionText != cell.Value.ToString())
                             {
-                                cell.Style.ForeColor = m_ParameterNichtGenutzt;
+                                cell.Style.ForeColor = m_ParameterAbweichend;
 
                                 cell.Value = "< nicht in allen Datein vorhanden >";
                                 cell.Tag = "< nicht in allen Datein vorhanden >";
@@ -1163,7 +1163,7 @@ namespace DradeTo
 
                             if (anzeige1 != anzeige2)
                             {
-                                cell1.Style.ForeColor = m_ParameterNichtGenutzt;
+                                cell1.Style.ForeColor = m_ParameterAbweichend;
 
                                 cell1.Value = "< nicht in allen Datein vorhanden >";
                             }
