@@ -1098,7 +1098,7 @@ namespace DradeTo
 
                                     if (inventorParameter.CustomPropertyFormat != null)
                                     {
-                                        int precision = (int)(System.Enum.Parse(typeof(CustomPropertyPrecisionEnum), inventorParameter.CustomPropertyFormat.Precision.ToString())) - 85505;
+                                        int precision = (int)inventorParameter.CustomPropertyFormat.Precision - (int)CustomPropertyPrecisionEnum.kZeroDecimalPlacePrecision;
 
                                         NumberFormatInfo formatInfo = new NumberFormatInfo()
                                         {
