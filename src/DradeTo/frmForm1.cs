@@ -2375,19 +2375,17 @@ namespace DradeTo
                                 neuerWert = neuerWert + StringResources.Lookup(38453) + inventorParameter.Units;
                             }
 
-                            double prüfwert;
-
                             if (unitsManager.IsExpressionValid(neuerWert, StringResources.Lookup(38455)))
                             {
-                                prüfwert = (double)unitsManager.GetValueFromExpression(neuerWert, StringResources.Lookup(38455));
+                                unitsManager.GetValueFromExpression(neuerWert, StringResources.Lookup(38455));
                             }
                             else if (unitsManager.IsExpressionValid(neuerWert, StringResources.Lookup(38450)))
                             {
-                                prüfwert = (double)unitsManager.GetValueFromExpression(neuerWert, StringResources.Lookup(38462));
+                                unitsManager.GetValueFromExpression(neuerWert, StringResources.Lookup(38462));
                             }
                             else if (unitsManager.IsExpressionValid(neuerWert, StringResources.Lookup(38458)))
                             {
-                                prüfwert = (double)unitsManager.GetValueFromExpression(neuerWert, StringResources.Lookup(38458));
+                                unitsManager.GetValueFromExpression(neuerWert, StringResources.Lookup(38458));
                             }
                         }
 

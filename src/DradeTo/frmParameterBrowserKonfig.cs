@@ -473,18 +473,18 @@ namespace DradeTo {
         }
 
         private void btnVorgabedateiWaehlen_Click(object sender, EventArgs e) {
-            OpenFileDialog openFileDialog1;
+            OpenFileDialog openFileDialog;
             string fileName;
             if (vorgabeStandard == null) {
                 vorgabeStandard = new Parameterstandard(invApp);
             }
             fileName = "";
-            openFileDialog1 = new OpenFileDialog();
-            openFileDialog1.Filter = "Excel-Dateien|*.xlsx|Windows®-XML-Mappen|*.xlsm|Excel-Arbeitsmappen 97-2003|*.xls";
-            openFileDialog1.Title = "Parametervorgabedatei auswählen";
-            openFileDialog1.Multiselect = false;
-            if (openFileDialog1.ShowDialog() == DialogResult.OK) {
-                fileName = openFileDialog1.FileName;
+            openFileDialog = new OpenFileDialog();
+            openFileDialog.Filter = "Excel-Dateien|*.xlsx|Windows®-XML-Mappen|*.xlsm|Excel-Arbeitsmappen 97-2003|*.xls";
+            openFileDialog.Title = "Parametervorgabedatei auswählen";
+            openFileDialog.Multiselect = false;
+            if (openFileDialog.ShowDialog() == DialogResult.OK) {
+                fileName = openFileDialog.FileName;
                 if (vorgabeStandard.KonfigurationEinlesen(this, fileName)) {
                     VorgabeTabelleFuellen();
                 }
@@ -606,8 +606,8 @@ namespace DradeTo {
                     standardParams.Add(tabellenParameter);
                 }
             }
-            using (frmParameterAuswahl frmParameterAuswahl = new frmParameterAuswahl(invApp, standardParams)) {
-                if (frmParameterAuswahl.ShowDialog(out Parameterstandard standard) != DialogResult.OK) {
+            using (frmParameterAuswahl auswahlDialog = new frmParameterAuswahl(invApp, standardParams)) {
+                if (auswahlDialog.ShowDialog(out Parameterstandard standard) != DialogResult.OK) {
                     return;
                 }
                 this.vorgabeStandard = standard;
@@ -644,8 +644,8 @@ namespace DradeTo {
                     erweiterterStandard.Add(item);
                 }
             }
-            using (frmParameterAuswahl frmParameterAuswahl = new frmParameterAuswahl(invApp, erweiterterStandard)) {
-                if (frmParameterAuswahl.ShowDialog(out this.vorgabeStandard) != DialogResult.OK) {
+            using (frmParameterAuswahl auswahlDialog = new frmParameterAuswahl(invApp, erweiterterStandard)) {
+                if (auswahlDialog.ShowDialog(out this.vorgabeStandard) != DialogResult.OK) {
                     this.vorgabeStandard = vorherigerStandard;
                     return;
                 }
