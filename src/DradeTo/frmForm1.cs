@@ -1704,9 +1704,7 @@ namespace DradeTo
 
             int zaehler = 0;
 
-            hilight?.Clear();
-            hilight = ((Inventor.Document)m_inventorApplication.ActiveDocument).CreateHighlightSet();
-            hilight.Color = dieFarbe(Properties.Settings.Default.FarbeUngenutzte);
+            neueHervorhebung(Properties.Settings.Default.FarbeUngenutzte);
 
             foreach (Inventor.ComponentOccurrence aCompOcc in this.exemplareEinfärbenListe)
             {
@@ -1816,9 +1814,7 @@ namespace DradeTo
 
             Inventor.ProgressBar progressbar = m_inventorApplication.CreateProgressBar(false, this.dateiListe.Count, "verwendete Bauteile werden eingefärbt", false, 0);
 
-            hilight?.Clear();
-            hilight = ((Inventor.Document)m_inventorApplication.ActiveDocument).CreateHighlightSet();
-            hilight.Color = dieFarbe(Properties.Settings.Default.FarbeAlleMitDiesemParam);
+            neueHervorhebung(Properties.Settings.Default.FarbeAlleMitDiesemParam);
 
             int zaehler = 0;
 
@@ -1916,9 +1912,7 @@ namespace DradeTo
 
             Inventor.ProgressBar progressbar = m_inventorApplication.CreateProgressBar(false, this.dateiListe.Count, "verwendete Bauteile, die sich unterscheiden, werden eingefärbt", false, 0);
 
-            hilight?.Clear();
-            hilight = ((Inventor.Document)m_inventorApplication.ActiveDocument).CreateHighlightSet();
-            hilight.Color = dieFarbe(Properties.Settings.Default.FarbeVerschiedene);
+            neueHervorhebung(Properties.Settings.Default.FarbeVerschiedene);
 
             int zaehler = 0;
 
@@ -2069,9 +2063,7 @@ namespace DradeTo
                 {
                     progressbar = m_inventorApplication.CreateProgressBar(false, dateiListe.Count, StringResources.Lookup(37977), false, 0);
 
-                    hilight?.Clear();
-                    hilight = ((Inventor.Document)m_inventorApplication.ActiveDocument).CreateHighlightSet();
-                    hilight.Color = dieFarbe(Properties.Settings.Default.FarbeGeänderte);
+                    neueHervorhebung(Properties.Settings.Default.FarbeGeänderte);
 
                     foreach (Listeneintrag eintrag in dateiListe)
                     {
@@ -2195,9 +2187,7 @@ namespace DradeTo
 
                             if ((m_inventorApplication.ActiveDocument is AssemblyDocument) && Properties.Settings.Default.GeänderteEinfärben)
                             {
-                                hilight?.Clear();
-                                hilight = ((Inventor.Document)m_inventorApplication.ActiveDocument).CreateHighlightSet();
-                                hilight.Color = dieFarbe(Properties.Settings.Default.FarbeGeänderte);
+                                neueHervorhebung(Properties.Settings.Default.FarbeGeänderte);
 
                                 exemplareÄndernListe(hilight, zielDokument.FullDocumentName);
 
@@ -2996,6 +2986,16 @@ namespace DradeTo
             {
                 ParentWindow.Height = System.Math.Min(800, ParentWindow.Height);
             }
+        }
+
+        /// <summary>
+        /// löscht die bisherige Hervorhebung und legt im aktiven Dokument eine neue in dieser Farbe an
+        /// </summary>
+        private void neueHervorhebung(System.Drawing.Color farbe)
+        {
+            hilight?.Clear();
+            hilight = ((Inventor.Document)m_inventorApplication.ActiveDocument).CreateHighlightSet();
+            hilight.Color = dieFarbe(farbe);
         }
 
         private Inventor.Color dieFarbe(System.Drawing.Color farbe)
