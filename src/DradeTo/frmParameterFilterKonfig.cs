@@ -421,27 +421,18 @@ namespace DradeTo
         /// <returns></returns>
         public static DataSet XmlImport()
         {
-            DataSet dataSet = null;
-            if (!System.IO.File.Exists(Lib.Configuration.ParamFilterDatei))
-            {// Import Standard Parameterfilter
-                dataSet = new DataSet(Properties.Strings.MasterFilterName);
-                DataTable dataTableTemplate = new DataTable(Properties.Strings.TemplateFilterName);
-                dataTableTemplate.Columns.Add(Properties.Strings.TColname, typeof(string));
-                dataTableTemplate.PrimaryKey = new DataColumn[] { dataTableTemplate.Columns[0] };
-                dataSet.Tables.Add(dataTableTemplate);
-                return dataSet;
-            }
+            DataSet dataSet = new DataSet();
             try
             {
-                dataSet = new DataSet();
-                dataSet.ReadXml(Lib.Configuration.ParamFilterDatei);
+                if (System.IO.File.Exists(Lib.Configuration.ParamFilterDatei))
+                    dataSet.ReadXml(Lib.Configuration.ParamFilterDatei);
             }
             catch
             {
                 MessageBox.Show(Properties.Strings.XMLImportTitle + Lib.Configuration.ParamFilterDatei + Properties.Strings.XMLDatenErrTitel, Properties.Strings.MasterFilterName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             if (dataSet.Tables.Count == 0)
-            {
+            {// Import Standard Parameterfilter
                 dataSet = new DataSet(Properties.Strings.MasterFilterName);
                 DataTable dataTable = new DataTable(Properties.Strings.TemplateFilterName);
                 dataTable.Columns.Add(Properties.Strings.TColname, typeof(string));
